@@ -1,0 +1,10 @@
+namespace ESRI.ArcGIS.SystemUtility
+{
+using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Hidden from COM; parameterless event signature for .NET subscribers.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IActiveViewEvents_ContentsChangedEventHandler();
+}

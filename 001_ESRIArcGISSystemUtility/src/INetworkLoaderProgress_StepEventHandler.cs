@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.SystemUtility
+{
+  /// <summary>
+  /// Not exposed to COM. Takes no arguments, so each call means only one step.
+  /// </summary>
+  [System.Runtime.InteropServices.ComVisible(false)]
+  public delegate void INetworkLoaderProgress_StepEventHandler();
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Geodatabase;
+
+namespace ESRI.ArcGIS.SystemUtility
+{
+    /// <summary>
+    /// Not exposed to COM. The changed object arrives as a COM interface reference.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IObjectClassEvents_OnChangeEventHandler([In][MarshalAs(UnmanagedType.Interface)] IObject obj);
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.GeoDatabaseDistributed;
+
+namespace ESRI.ArcGIS.SystemUtility
+{
+    /// <summary>
+    /// Not exposed to COM. Receives the operation progress enum value passed by value.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void IOperationProgress_StartupEventHandler([In]esriOperationProgress rProgress);
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using ESRI.ArcGIS.Carto;
+
+namespace ESRI.ArcGIS.SystemUtility
+{
+  /// <summary>
+  /// Not exposed to COM. Takes no arguments; the new colour is not passed.
+  /// </summary>
+  [System.Runtime.InteropServices.ComVisible(false)]
+  public delegate void IPageEvents_PageColorChangedEventHandler();
+}

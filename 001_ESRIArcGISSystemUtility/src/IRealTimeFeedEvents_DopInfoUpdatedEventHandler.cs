@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.SystemUtility
+{
+  /// <summary>
+  /// Not exposed to COM. The struct is passed by reference as input only.
+  /// </summary>
+  [System.Runtime.InteropServices.ComVisible(false)]
+  public delegate void IRealTimeFeedEvents_DopInfoUpdatedEventHandler([In] ref ESRI.ArcGIS.Carto.esriGpsDOPInfo pdop);
+}

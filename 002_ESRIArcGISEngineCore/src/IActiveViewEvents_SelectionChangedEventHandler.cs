@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ESRI.ArcGIS.EngineCore
+{
+	/// <summary>
+	/// Interface delegate for the IActiveViewEvents_SelectionChangedEventHandler event.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IActiveViewEvents_SelectionChangedEventHandler();
+}

@@ -1,0 +1,18 @@
+namespace belvivan {
+  using System.Runtime.CompilerServices;
+  using System.Security;
+  using System.Runtime.InteropServices;
+  using Microsoft.VisualC;
+
+  /// <summary>
+  /// This 624-byte block has an inline buffer, so it carries UnsafeValueType.
+  /// </summary>
+  [UnsafeValueType]
+  [NativeCppClass]
+  [DebugInfoInPDB]
+  [MiscellaneousBits(64)]
+  [StructLayout(LayoutKind.Sequential, Size=624)]
+  internal unsafe struct MosaicParam {
+    private long storage;
+  }
+}

@@ -1,0 +1,17 @@
+namespace belvivan {
+  using System.Runtime.CompilerServices;
+  using System.Security;
+  using System.Runtime.InteropServices;
+  using Microsoft.VisualC;
+
+  /// <summary>
+  /// Opaque 48-byte bitmap block.
+  /// </summary>
+  [NativeCppClass]
+  [DebugInfoInPDB]
+  [MiscellaneousBits(64)]
+  [StructLayout(LayoutKind.Sequential, Size=48)]
+  internal unsafe struct RasterBitmap {
+    private long storage;
+  }
+}

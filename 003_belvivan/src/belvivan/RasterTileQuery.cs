@@ -1,0 +1,18 @@
+namespace belvivan {
+  using System.Runtime.CompilerServices;
+  using System.Security;
+  using System.Runtime.InteropServices;
+  using Microsoft.VisualC;
+
+  /// <summary>
+  /// This 704-byte block has an inline buffer, so it is marked UnsafeValueType.
+  /// </summary>
+  [NativeCppClass]
+  [DebugInfoInPDB]
+  [MiscellaneousBits(64)]
+  [UnsafeValueType]
+  [StructLayout(LayoutKind.Sequential, Size=704)]
+  internal unsafe struct RasterTileQuery {
+    private long storage;
+  }
+}
