@@ -27,5 +27,31 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IARControlEvents_OnMouseDownEventHandler OnMouseDown;
+
+        public virtual extern event IARControlEvents_OnBeforeScreenDrawEventHandler OnBeforeScreenDraw;
+
+        public virtual extern event IARControlEvents_OnAfterScreenDrawEventHandler OnAfterScreenDraw;
+
+        public virtual extern event IARControlEvents_OnDocumentLoadedEventHandler OnDocumentLoaded;
+
+        public virtual extern event IARControlEvents_OnDocumentUnloadedEventHandler OnDocumentUnloaded;
+
+        public virtual extern event IARControlEvents_OnFocusARMapChangedEventHandler OnFocusARMapChanged;
+
+        public virtual extern event IARControlEvents_OnCurrentViewChangedEventHandler OnCurrentViewChanged;
+
+        public virtual extern event IARControlEvents_OnMouseUpEventHandler OnMouseUp;
+
+        public virtual extern event IARControlEvents_OnMouseMoveEventHandler OnMouseMove;
+
+        public virtual extern event IARControlEvents_OnDoubleClickEventHandler OnDoubleClick;
+
+        public virtual extern event IARControlEvents_OnKeyDownEventHandler OnKeyDown;
+
+        public virtual extern event IARControlEvents_OnKeyUpEventHandler OnKeyUp;
+
+        public virtual extern event IARControlEvents_OnActionEventHandler OnAction;
     }
 }

@@ -27,5 +27,71 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ContentsChanged(IActiveViewEvents_ContentsChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ContentsChanged(IActiveViewEvents_ContentsChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ContentsCleared(IActiveViewEvents_ContentsClearedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ContentsCleared(IActiveViewEvents_ContentsClearedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ItemAdded(IActiveViewEvents_ItemAddedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ItemAdded(IActiveViewEvents_ItemAddedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ItemDeleted(IActiveViewEvents_ItemDeletedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ItemDeleted(IActiveViewEvents_ItemDeletedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ItemReordered(IActiveViewEvents_ItemReorderedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ItemReordered(IActiveViewEvents_ItemReorderedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SelectionChanged(IActiveViewEvents_SelectionChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SelectionChanged(IActiveViewEvents_SelectionChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ViewRefreshed(IActiveViewEvents_ViewRefreshedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ViewRefreshed(IActiveViewEvents_ViewRefreshedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AfterDraw(IActiveViewEvents_AfterDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AfterDraw(IActiveViewEvents_AfterDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AfterItemDraw(IActiveViewEvents_AfterItemDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AfterItemDraw(IActiveViewEvents_AfterItemDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_FocusMapChanged(IActiveViewEvents_FocusMapChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_FocusMapChanged(IActiveViewEvents_FocusMapChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SpatialReferenceChanged(IActiveViewEvents_SpatialReferenceChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SpatialReferenceChanged(IActiveViewEvents_SpatialReferenceChangedEventHandler A_1);
     }
 }

@@ -47,6 +47,22 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event ISceneGraphEventsDisp_ActiveViewerChangedEventHandler ActiveViewerChanged;
+
+        public virtual extern event ISceneGraphEventsDisp_ViewerAddedEventHandler ViewerAdded;
+
+        public virtual extern event ISceneGraphEventsDisp_ViewerRemovedEventHandler ViewerRemoved;
+
+        public virtual extern event ISceneGraphEventsDisp_InteractionStoppedEventHandler InteractionStopped;
+
+        public virtual extern event ISceneGraphEventsDisp_RecordingStartedEventHandler RecordingStarted;
+
+        public virtual extern event ISceneGraphEventsDisp_RecordingStoppedEventHandler RecordingStopped;
+
+        public virtual extern event ISceneGraphEventsDisp_BeforeDrawEventHandler BeforeDraw;
+
+        public virtual extern event ISceneGraphEventsDisp_AfterDrawEventHandler AfterDraw;
     }
 
     /// <summary>
@@ -72,6 +88,54 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ActiveViewerChanged(ISceneGraphEvents_ActiveViewerChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ActiveViewerChanged(ISceneGraphEvents_ActiveViewerChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ViewerAdded(ISceneGraphEvents_ViewerAddedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ViewerAdded(ISceneGraphEvents_ViewerAddedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ViewerRemoved(ISceneGraphEvents_ViewerRemovedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ViewerRemoved(ISceneGraphEvents_ViewerRemovedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_InteractionStopped(ISceneGraphEvents_InteractionStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_InteractionStopped(ISceneGraphEvents_InteractionStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RecordingStarted(ISceneGraphEvents_RecordingStartedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RecordingStarted(ISceneGraphEvents_RecordingStartedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RecordingStopped(ISceneGraphEvents_RecordingStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RecordingStopped(ISceneGraphEvents_RecordingStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_BeforeDraw(ISceneGraphEvents_BeforeDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BeforeDraw(ISceneGraphEvents_BeforeDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AfterDraw(ISceneGraphEvents_AfterDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AfterDraw(ISceneGraphEvents_AfterDrawEventHandler A_1);
     }
 
     [ComImport]
@@ -92,6 +156,12 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SelectionChanged(ISceneRendererEvents_SelectionChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SelectionChanged(ISceneRendererEvents_SelectionChangedEventHandler A_1);
     }
 
     [ComImport]
@@ -112,6 +182,8 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event ISelectionEvents_SelectionChangedEventHandler SelectionChanged;
     }
 
     [ComImport]
@@ -132,6 +204,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ActiveViewReplaced(ITOCBuddyEvents_ActiveViewReplacedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ActiveViewReplaced(ITOCBuddyEvents_ActiveViewReplacedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ActiveViewChanged(ITOCBuddyEvents_ActiveViewChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ActiveViewChanged(ITOCBuddyEvents_ActiveViewChangedEventHandler A_1);
     }
 
     [ComImport]
@@ -152,6 +236,54 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMouseDown(ITOCControlEvents_OnMouseDownEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMouseDown(ITOCControlEvents_OnMouseDownEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMouseUp(ITOCControlEvents_OnMouseUpEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMouseUp(ITOCControlEvents_OnMouseUpEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMouseMove(ITOCControlEvents_OnMouseMoveEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMouseMove(ITOCControlEvents_OnMouseMoveEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDoubleClick(ITOCControlEvents_OnDoubleClickEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDoubleClick(ITOCControlEvents_OnDoubleClickEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnKeyDown(ITOCControlEvents_OnKeyDownEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnKeyDown(ITOCControlEvents_OnKeyDownEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnKeyUp(ITOCControlEvents_OnKeyUpEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnKeyUp(ITOCControlEvents_OnKeyUpEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnBeginLabelEdit(ITOCControlEvents_OnBeginLabelEditEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnBeginLabelEdit(ITOCControlEvents_OnBeginLabelEditEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnEndLabelEdit(ITOCControlEvents_OnEndLabelEditEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnEndLabelEdit(ITOCControlEvents_OnEndLabelEditEventHandler A_1);
     }
 
     [ComImport]
@@ -172,6 +304,22 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IToolbarControlEvents_OnMouseDownEventHandler OnMouseDown;
+
+        public virtual extern event IToolbarControlEvents_OnMouseUpEventHandler OnMouseUp;
+
+        public virtual extern event IToolbarControlEvents_OnMouseMoveEventHandler OnMouseMove;
+
+        public virtual extern event IToolbarControlEvents_OnDoubleClickEventHandler OnDoubleClick;
+
+        public virtual extern event IToolbarControlEvents_OnKeyDownEventHandler OnKeyDown;
+
+        public virtual extern event IToolbarControlEvents_OnKeyUpEventHandler OnKeyUp;
+
+        public virtual extern event IToolbarControlEvents_OnItemClickEventHandler OnItemClick;
+
+        public virtual extern event IToolbarControlEvents_OnBuddyChangedEventHandler OnBuddyChanged;
     }
 
     [ComImport]
@@ -192,6 +340,12 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnValidate(ITopologyClassEvents_OnValidateEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnValidate(ITopologyClassEvents_OnValidateEventHandler A_1);
     }
 
     [ComImport]
@@ -212,6 +366,42 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_BoundsUpdated(ITransformEvents_BoundsUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BoundsUpdated(ITransformEvents_BoundsUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_VisibleBoundsUpdated(ITransformEvents_VisibleBoundsUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_VisibleBoundsUpdated(ITransformEvents_VisibleBoundsUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeviceFrameUpdated(ITransformEvents_DeviceFrameUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeviceFrameUpdated(ITransformEvents_DeviceFrameUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResolutionUpdated(ITransformEvents_ResolutionUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResolutionUpdated(ITransformEvents_ResolutionUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RotationUpdated(ITransformEvents_RotationUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RotationUpdated(ITransformEvents_RotationUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_UnitsUpdated(ITransformEvents_UnitsUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UnitsUpdated(ITransformEvents_UnitsUpdatedEventHandler A_1);
     }
 
     /// <summary>
@@ -237,6 +427,30 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnArchiveUpdated(IVersionEvents2_OnArchiveUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnArchiveUpdated(IVersionEvents2_OnArchiveUpdatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnBeginReconcile(IVersionEvents2_OnBeginReconcileEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnBeginReconcile(IVersionEvents2_OnBeginReconcileEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnPost(IVersionEvents2_OnPostEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnPost(IVersionEvents2_OnPostEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDeleteVersion(IVersionEvents2_OnDeleteVersionEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDeleteVersion(IVersionEvents2_OnDeleteVersionEventHandler A_1);
     }
 
     [ComImport]
@@ -257,6 +471,30 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnConflictsDetected(IVersionEvents_OnConflictsDetectedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnConflictsDetected(IVersionEvents_OnConflictsDetectedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnReconcile(IVersionEvents_OnReconcileEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnReconcile(IVersionEvents_OnReconcileEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnRefreshVersion(IVersionEvents_OnRefreshVersionEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnRefreshVersion(IVersionEvents_OnRefreshVersionEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnRedefineVersion(IVersionEvents_OnRedefineVersionEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnRedefineVersion(IVersionEvents_OnRedefineVersionEventHandler A_1);
     }
 
     [ComImport]
@@ -277,6 +515,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_WMSRequest(IWMSClientEvents_WMSRequestEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_WMSRequest(IWMSClientEvents_WMSRequestEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_WMSException(IWMSClientEvents_WMSExceptionEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_WMSException(IWMSClientEvents_WMSExceptionEventHandler A_1);
     }
 
     /// <summary>
@@ -301,6 +551,20 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IWorkspaceEditEvents_OnStartEditingEventHandler OnStartEditing;
+
+        public virtual extern event IWorkspaceEditEvents_OnStopEditingEventHandler OnStopEditing;
+
+        public virtual extern event IWorkspaceEditEvents_OnStartEditOperationEventHandler OnStartEditOperation;
+
+        public virtual extern event IWorkspaceEditEvents_OnAbortEditOperationEventHandler OnAbortEditOperation;
+
+        public virtual extern event IWorkspaceEditEvents_OnStopEditOperationEventHandler OnStopEditOperation;
+
+        public virtual extern event IWorkspaceEditEvents_OnUndoEditOperationEventHandler OnUndoEditOperation;
+
+        public virtual extern event IWorkspaceEditEvents_OnRedoEditOperationEventHandler OnRedoEditOperation;
     }
 
     [ComImport]
@@ -321,6 +585,12 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IWorkspaceEvents_OnCreateDatasetEventHandler OnCreateDataset;
+
+        public virtual extern event IWorkspaceEvents_OnRenameDatasetEventHandler OnRenameDataset;
+
+        public virtual extern event IWorkspaceEvents_OnDeleteDatasetEventHandler OnDeleteDataset;
     }
 
     /// <summary>

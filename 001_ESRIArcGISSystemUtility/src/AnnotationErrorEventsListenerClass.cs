@@ -25,5 +25,17 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ErrorAddingElements(IAnnotationErrorEvents_ErrorAddingElementsEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ErrorAddingElements(IAnnotationErrorEvents_ErrorAddingElementsEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_TooManyOverflow(IAnnotationErrorEvents_TooManyOverflowEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TooManyOverflow(IAnnotationErrorEvents_TooManyOverflowEventHandler A_1);
     }
 }

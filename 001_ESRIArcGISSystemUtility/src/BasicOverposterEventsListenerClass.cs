@@ -26,5 +26,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IBasicOverposterEvents_LabelEventHandler Label;
     }
 }

@@ -26,5 +26,11 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnApply(IComPropertySheetEvents_OnApplyEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnApply(IComPropertySheetEvents_OnApplyEventHandler A_1);
     }
 }

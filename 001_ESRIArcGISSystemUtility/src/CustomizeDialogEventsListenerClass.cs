@@ -26,5 +26,9 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event ICustomizeDialogEvents_OnStartDialogEventHandler OnStartDialog;
+
+        public virtual extern event ICustomizeDialogEvents_OnCloseDialogEventHandler OnCloseDialog;
     }
 }

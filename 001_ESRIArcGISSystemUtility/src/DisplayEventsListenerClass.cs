@@ -26,5 +26,29 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DisplayStarted(IDisplayEvents_DisplayStartedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DisplayStarted(IDisplayEvents_DisplayStartedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DisplayFinished(IDisplayEvents_DisplayFinishedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DisplayFinished(IDisplayEvents_DisplayFinishedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DisplayInvalidated(IDisplayEvents_DisplayInvalidatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DisplayInvalidated(IDisplayEvents_DisplayInvalidatedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DisplayScrolled(IDisplayEvents_DisplayScrolledEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DisplayScrolled(IDisplayEvents_DisplayScrolledEventHandler A_1);
     }
 }

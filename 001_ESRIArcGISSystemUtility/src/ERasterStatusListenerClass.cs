@@ -25,5 +25,13 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IERasterStatus_UpdateTaskNameEventHandler UpdateTaskName;
+
+        public virtual extern event IERasterStatus_QueryCancelEventHandler QueryCancel;
+
+        public virtual extern event IERasterStatus_UpdateTaskStatusEventHandler UpdateTaskStatus;
+
+        public virtual extern event IERasterStatus_ResetCancelEventHandler ResetCancel;
     }
 }

@@ -11,15 +11,9 @@ namespace ESRI.ArcGIS.SystemUtility
     //------------------------------------------------------------------------
     // eventproviders for the eventinterface ISceneGraphEventsDisp
     //------------------------------------------------------------------------
-    delegate void ISceneGraphEventsDisp_ActiveViewerChangedEventHandler(Analyst3D.ISceneViewer A_1);
-    delegate void ISceneGraphEventsDisp_ViewerAddedEventHandler(Analyst3D.ISceneViewer A_1);
-    delegate void ISceneGraphEventsDisp_ViewerRemovedEventHandler(Analyst3D.ISceneViewer A_1);
-    delegate void ISceneGraphEventsDisp_InteractionStoppedEventHandler();
-    delegate void ISceneGraphEventsDisp_RecordingStartedEventHandler(string A_1);
-    delegate void ISceneGraphEventsDisp_RecordingStoppedEventHandler();
-    delegate void ISceneGraphEventsDisp_BeforeDrawEventHandler(Analyst3D.ISceneViewer A_1);
-    delegate void ISceneGraphEventsDisp_AfterDrawEventHandler(Analyst3D.ISceneViewer A_1);
+    public delegate void ISceneGraphEventsDisp_RecordingStartedEventHandler(string A_1);
 
+    [ComEventInterface(typeof(ISceneGraphEventsDisp), typeof(ISceneGraphEventsDisp_EventProvider))]
     interface ISceneGraphEventsDisp_Event
     {
         // events of the eventinterface ISceneGraphEventsDisp
@@ -470,18 +464,7 @@ namespace ESRI.ArcGIS.SystemUtility
     //------------------------------------------------------------------------
     // eventsinkhelpers for the eventinterface ISceneGraphEvents
     //------------------------------------------------------------------------
-    public delegate void ISceneGraphEvents_ActiveViewerChangedEventHandler(Analyst3D.ISceneViewer A_1);
-    public delegate void ISceneGraphEvents_ViewerAddedEventHandler(Analyst3D.ISceneViewer A_1);
-    public delegate void ISceneGraphEvents_ViewerRemovedEventHandler(Analyst3D.ISceneViewer A_1);
-    public delegate void ISceneGraphEvents_InteractionStoppedEventHandler();
     public delegate void ISceneGraphEvents_RecordingStartedEventHandler(string A_1);
-    public delegate void ISceneGraphEvents_RecordingStoppedEventHandler();
-    /// <summary>
-    /// Unlike the other handlers, this one returns a bool, which the sink passes back to the event
-    /// source.
-    /// </summary>
-    public delegate bool ISceneGraphEvents_BeforeDrawEventHandler(Analyst3D.ISceneViewer A_1);
-    public delegate void ISceneGraphEvents_AfterDrawEventHandler(Analyst3D.ISceneViewer A_1);
 
     /// <summary>
     /// With no class interface generated, COM sees only the implemented event interface, and the

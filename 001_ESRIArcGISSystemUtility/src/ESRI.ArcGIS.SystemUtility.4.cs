@@ -73,7 +73,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.ILayerEvents, ESRI.ArcGIS.Carto, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class LayerEventsListenerClass : ESRI.ArcGIS.Carto.LayerEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Carto.ILayerEvents_Event
+    public class LayerEventsListenerClass : LayerEventsListener, IEventListenerHelper, ILayerEvents_Event
     {
         /// <summary>
         /// Startup, Shutdown, AdviseEvents and UnadviseEvents are the IEventListenerHelper members.
@@ -105,6 +105,8 @@ namespace ESRI.ArcGIS.SystemUtility
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event ILayerEvents_VisibilityChangedEventHandler VisibilityChanged;
     }
 
     /// <summary>
@@ -117,7 +119,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Controls.IMapControlEvents2, ESRI.ArcGIS.Controls, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("8D966159-26E5-410B-828A-940D42C794A6")]
-    public class MapControlEvents2ListenerClass : ESRI.ArcGIS.Controls.MapControlEvents2Listener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Controls.IMapControlEvents2_Event
+    public class MapControlEvents2ListenerClass : MapControlEvents2Listener, IEventListenerHelper, IMapControlEvents2_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the layer listener. Changing the signature breaks
@@ -134,6 +136,96 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMouseDown(IMapControlEvents2_OnMouseDownEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMouseDown(IMapControlEvents2_OnMouseDownEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMouseUp(IMapControlEvents2_OnMouseUpEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMouseUp(IMapControlEvents2_OnMouseUpEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMouseMove(IMapControlEvents2_OnMouseMoveEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMouseMove(IMapControlEvents2_OnMouseMoveEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDoubleClick(IMapControlEvents2_OnDoubleClickEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDoubleClick(IMapControlEvents2_OnDoubleClickEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnSelectionChanged(IMapControlEvents2_OnSelectionChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnSelectionChanged(IMapControlEvents2_OnSelectionChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnViewRefreshed(IMapControlEvents2_OnViewRefreshedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnViewRefreshed(IMapControlEvents2_OnViewRefreshedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnBeforeScreenDraw(IMapControlEvents2_OnBeforeScreenDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnBeforeScreenDraw(IMapControlEvents2_OnBeforeScreenDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnAfterScreenDraw(IMapControlEvents2_OnAfterScreenDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnAfterScreenDraw(IMapControlEvents2_OnAfterScreenDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnAfterDraw(IMapControlEvents2_OnAfterDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnAfterDraw(IMapControlEvents2_OnAfterDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnExtentUpdated(IMapControlEvents2_OnExtentUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnExtentUpdated(IMapControlEvents2_OnExtentUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnFullExtentUpdated(IMapControlEvents2_OnFullExtentUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnFullExtentUpdated(IMapControlEvents2_OnFullExtentUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnOleDrop(IMapControlEvents2_OnOleDropEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnOleDrop(IMapControlEvents2_OnOleDropEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnKeyDown(IMapControlEvents2_OnKeyDownEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnKeyDown(IMapControlEvents2_OnKeyDownEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnKeyUp(IMapControlEvents2_OnKeyUpEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnKeyUp(IMapControlEvents2_OnKeyUpEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnMapReplaced(IMapControlEvents2_OnMapReplacedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnMapReplaced(IMapControlEvents2_OnMapReplacedEventHandler A_1);
     }
 
     /// <summary>
@@ -145,7 +237,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.IMapEvents2, ESRI.ArcGIS.Carto, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("B9A8E13E-A35F-47E3-AE0E-0CA6573FD862")]
-    public class MapEvents2ListenerClass : ESRI.ArcGIS.Carto.MapEvents2Listener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Carto.IMapEvents2_Event
+    public class MapEvents2ListenerClass : MapEvents2Listener, IEventListenerHelper, IMapEvents2_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract. The pointer passed here is not reference-counted by
@@ -162,6 +254,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_TableChanged(IMapEvents2_TableChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TableChanged(IMapEvents2_TableChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ActiveGraphicsLayerChanged(IMapEvents2_ActiveGraphicsLayerChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ActiveGraphicsLayerChanged(IMapEvents2_ActiveGraphicsLayerChangedEventHandler A_1);
     }
 
     /// <summary>
@@ -173,7 +277,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.IMapEvents3, ESRI.ArcGIS.Carto, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("A7CCE240-40CD-43CE-9543-2D21A36765E0")]
-    public class MapEvents3ListenerClass : ESRI.ArcGIS.Carto.MapEvents3Listener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Carto.IMapEvents3_Event
+    public class MapEvents3ListenerClass : MapEvents3Listener, IEventListenerHelper, IMapEvents3_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -189,6 +293,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_BeginBuildCache(IMapEvents3_BeginBuildCacheEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BeginBuildCache(IMapEvents3_BeginBuildCacheEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_EndBuildCache(IMapEvents3_EndBuildCacheEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EndBuildCache(IMapEvents3_EndBuildCacheEventHandler A_1);
     }
 
     /// <summary>
@@ -200,7 +316,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.IMapEvents, ESRI.ArcGIS.Carto, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("ECC47B0E-37E0-4652-A6EF-FBB289B20382")]
-    public class MapEventsListenerClass : ESRI.ArcGIS.Carto.MapEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Carto.IMapEvents_Event
+    public class MapEventsListenerClass : MapEventsListener, IEventListenerHelper, IMapEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -216,6 +332,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_VersionChanged(IMapEvents_VersionChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_VersionChanged(IMapEvents_VersionChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_FeatureClassChanged(IMapEvents_FeatureClassChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_FeatureClassChanged(IMapEvents_FeatureClassChangedEventHandler A_1);
     }
 
     /// <summary>
@@ -226,7 +354,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.IMapFrameEvents, ESRI.ArcGIS.Carto, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class MapFrameEventsListenerClass : ESRI.ArcGIS.Carto.MapFrameEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Carto.IMapFrameEvents_Event
+    public class MapFrameEventsListenerClass : MapFrameEventsListener, IEventListenerHelper, IMapFrameEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -242,6 +370,12 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_MapFrameResized(IMapFrameEvents_MapFrameResizedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MapFrameResized(IMapFrameEvents_MapFrameResizedEventHandler A_1);
     }
 
     /// <summary>
@@ -253,7 +387,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Carto.IMapSurroundEvents, ESRI.ArcGIS.Carto, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
-    public class MapSurroundEventsListenerClass : ESRI.ArcGIS.Carto.MapSurroundEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Carto.IMapSurroundEvents_Event
+    public class MapSurroundEventsListenerClass : MapSurroundEventsListener, IEventListenerHelper, IMapSurroundEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -269,6 +403,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ContentsChanged(IMapSurroundEvents_ContentsChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ContentsChanged(IMapSurroundEvents_ContentsChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_BeforeDraw(IMapSurroundEvents_BeforeDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BeforeDraw(IMapSurroundEvents_BeforeDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_AfterDraw(IMapSurroundEvents_AfterDrawEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AfterDraw(IMapSurroundEvents_AfterDrawEventHandler A_1);
     }
 
     /// <summary>
@@ -280,7 +432,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("8FA39E6C-4521-4196-B8B3-F2444FB056A5")]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.NetworkAnalyst.INAContextEvents2, ESRI.ArcGIS.NetworkAnalyst, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
-    public class NAContextEvents2ListenerClass : ESRI.ArcGIS.NetworkAnalyst.NAContextEvents2Listener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.NetworkAnalyst.INAContextEvents2_Event
+    public class NAContextEvents2ListenerClass : NAContextEvents2Listener, IEventListenerHelper, INAContextEvents2_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -296,6 +448,12 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnBindToNetworkDataset(INAContextEvents2_OnBindToNetworkDatasetEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnBindToNetworkDataset(INAContextEvents2_OnBindToNetworkDatasetEventHandler A_1);
     }
 
     /// <summary>
@@ -307,7 +465,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.Guid("7FB84C04-18DC-48F1-A197-8039230B0512")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class NAContextEventsListenerClass : ESRI.ArcGIS.NetworkAnalyst.NAContextEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.NetworkAnalyst.INAContextEvents_Event
+    public class NAContextEventsListenerClass : NAContextEventsListener, IEventListenerHelper, INAContextEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -323,6 +481,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnNAContextUpdated(INAContextEvents_OnNAContextUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnNAContextUpdated(INAContextEvents_OnNAContextUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnNAResultUpdated(INAContextEvents_OnNAResultUpdatedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnNAResultUpdated(INAContextEvents_OnNAResultUpdatedEventHandler A_1);
     }
 
     /// <summary>
@@ -334,7 +504,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.NetworkAnalyst.INALayerEvents, ESRI.ArcGIS.NetworkAnalyst, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
-    public class NALayerEventsListenerClass : ESRI.ArcGIS.NetworkAnalyst.NALayerEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.NetworkAnalyst.INALayerEvents_Event
+    public class NALayerEventsListenerClass : NALayerEventsListener, IEventListenerHelper, INALayerEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -350,6 +520,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnNAContextDetached(INALayerEvents_OnNAContextDetachedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnNAContextDetached(INALayerEvents_OnNAContextDetachedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnNAContextAttached(INALayerEvents_OnNAContextAttachedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnNAContextAttached(INALayerEvents_OnNAContextAttachedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnInUseByBackgroundChanged(INALayerEvents_OnInUseByBackgroundChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnInUseByBackgroundChanged(INALayerEvents_OnInUseByBackgroundChangedEventHandler A_1);
     }
 
     /// <summary>
@@ -361,7 +549,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.Guid("55C9B61D-6AC7-4816-B0E3-CF1EC4CD7DFA")]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.NetworkAnalysis.INetworkLoaderProgress, ESRI.ArcGIS.NetworkAnalysis, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class NetworkLoaderProgressListenerClass : ESRI.ArcGIS.NetworkAnalysis.NetworkLoaderProgressListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.NetworkAnalysis.INetworkLoaderProgress_Event
+    public class NetworkLoaderProgressListenerClass : NetworkLoaderProgressListener, IEventListenerHelper, INetworkLoaderProgress_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -377,6 +565,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_PutMessage(INetworkLoaderProgress_PutMessageEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_PutMessage(INetworkLoaderProgress_PutMessageEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Step(INetworkLoaderProgress_StepEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Step(INetworkLoaderProgress_StepEventHandler A_1);
     }
 
     /// <summary>
@@ -387,7 +587,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.Guid("22ECC02B-23D6-47D7-9AAD-4C78141D75EE")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Geodatabase.IObjectClassEvents, ESRI.ArcGIS.Geodatabase, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
-    public class ObjectClassEventsListenerClass : ESRI.ArcGIS.Geodatabase.ObjectClassEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Geodatabase.IObjectClassEvents_Event
+    public class ObjectClassEventsListenerClass : ObjectClassEventsListener, IEventListenerHelper, IObjectClassEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -403,6 +603,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnCreate(IObjectClassEvents_OnCreateEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnCreate(IObjectClassEvents_OnCreateEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDelete(IObjectClassEvents_OnDeleteEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDelete(IObjectClassEvents_OnDeleteEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnChange(IObjectClassEvents_OnChangeEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnChange(IObjectClassEvents_OnChangeEventHandler A_1);
     }
 
     /// <summary>
@@ -414,7 +632,7 @@ namespace ESRI.ArcGIS.SystemUtility
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ComSourceInterfaces("ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents, ESRI.ArcGIS.Geodatabase, Version=10.4.0.0, Culture=neutral, PublicKeyToken=8fc3cc631e44ad86\0\0")]
     [System.Runtime.InteropServices.Guid("B60F5675-6C71-4869-9506-FE0E8A20D5E7")]
-    public class ObjectClassSchemaEventsListenerClass : ESRI.ArcGIS.Geodatabase.ObjectClassSchemaEventsListener, ESRI.ArcGIS.esriSystem.IEventListenerHelper, ESRI.ArcGIS.Geodatabase.IObjectClassSchemaEvents_Event
+    public class ObjectClassSchemaEventsListenerClass : ObjectClassSchemaEventsListener, IEventListenerHelper, IObjectClassSchemaEvents_Event
     {
         /// <summary>
         /// Same IEventListenerHelper contract as the other listeners.
@@ -430,5 +648,23 @@ namespace ESRI.ArcGIS.SystemUtility
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnAddField(IObjectClassSchemaEvents_OnAddFieldEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnAddField(IObjectClassSchemaEvents_OnAddFieldEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDeleteField(IObjectClassSchemaEvents_OnDeleteFieldEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDeleteField(IObjectClassSchemaEvents_OnDeleteFieldEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnBehaviorChanged(IObjectClassSchemaEvents_OnBehaviorChangedEventHandler A_1);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnBehaviorChanged(IObjectClassSchemaEvents_OnBehaviorChangedEventHandler A_1);
     }
 }

@@ -46,6 +46,12 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_Startup(IOperationProgress_StartupEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_Startup(IOperationProgress_StartupEventHandler A_1);
 }
 
     /// <summary>
@@ -85,6 +91,30 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PageUnitsChanged(IPageEvents_PageUnitsChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PageUnitsChanged(IPageEvents_PageUnitsChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PageSizeChanged(IPageEvents_PageSizeChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PageSizeChanged(IPageEvents_PageSizeChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PageMarginsChanged(IPageEvents_PageMarginsChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PageMarginsChanged(IPageEvents_PageMarginsChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PageColorChanged(IPageEvents_PageColorChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PageColorChanged(IPageEvents_PageColorChangedEventHandler A_1);
 }
 
     /// <summary>
@@ -124,6 +154,102 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnMouseDown(IPageLayoutControlEvents_OnMouseDownEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnMouseDown(IPageLayoutControlEvents_OnMouseDownEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnMouseUp(IPageLayoutControlEvents_OnMouseUpEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnMouseUp(IPageLayoutControlEvents_OnMouseUpEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnMouseMove(IPageLayoutControlEvents_OnMouseMoveEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnMouseMove(IPageLayoutControlEvents_OnMouseMoveEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnDoubleClick(IPageLayoutControlEvents_OnDoubleClickEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnDoubleClick(IPageLayoutControlEvents_OnDoubleClickEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnKeyDown(IPageLayoutControlEvents_OnKeyDownEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnKeyDown(IPageLayoutControlEvents_OnKeyDownEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnKeyUp(IPageLayoutControlEvents_OnKeyUpEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnKeyUp(IPageLayoutControlEvents_OnKeyUpEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnOleDrop(IPageLayoutControlEvents_OnOleDropEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnOleDrop(IPageLayoutControlEvents_OnOleDropEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnViewRefreshed(IPageLayoutControlEvents_OnViewRefreshedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnViewRefreshed(IPageLayoutControlEvents_OnViewRefreshedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnAfterDraw(IPageLayoutControlEvents_OnAfterDrawEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnAfterDraw(IPageLayoutControlEvents_OnAfterDrawEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnExtentUpdated(IPageLayoutControlEvents_OnExtentUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnExtentUpdated(IPageLayoutControlEvents_OnExtentUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnFullExtentUpdated(IPageLayoutControlEvents_OnFullExtentUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnFullExtentUpdated(IPageLayoutControlEvents_OnFullExtentUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnFocusMapChanged(IPageLayoutControlEvents_OnFocusMapChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnFocusMapChanged(IPageLayoutControlEvents_OnFocusMapChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnPageSizeChanged(IPageLayoutControlEvents_OnPageSizeChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnPageSizeChanged(IPageLayoutControlEvents_OnPageSizeChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnPageLayoutReplaced(IPageLayoutControlEvents_OnPageLayoutReplacedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnPageLayoutReplaced(IPageLayoutControlEvents_OnPageLayoutReplacedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnBeforeScreenDraw(IPageLayoutControlEvents_OnBeforeScreenDrawEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnBeforeScreenDraw(IPageLayoutControlEvents_OnBeforeScreenDrawEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnAfterScreenDraw(IPageLayoutControlEvents_OnAfterScreenDrawEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnAfterScreenDraw(IPageLayoutControlEvents_OnAfterScreenDrawEventHandler A_1);
 }
 
     /// <summary>
@@ -162,6 +288,54 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PositionUpdated(IRealTimeFeedEvents_PositionUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PositionUpdated(IRealTimeFeedEvents_PositionUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_MagneticVarianceUpdated(IRealTimeFeedEvents_MagneticVarianceUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_MagneticVarianceUpdated(IRealTimeFeedEvents_MagneticVarianceUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_GroundCourseUpdated(IRealTimeFeedEvents_GroundCourseUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_GroundCourseUpdated(IRealTimeFeedEvents_GroundCourseUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_DopInfoUpdated(IRealTimeFeedEvents_DopInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_DopInfoUpdated(IRealTimeFeedEvents_DopInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_SatelliteInfoUpdated(IRealTimeFeedEvents_SatelliteInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_SatelliteInfoUpdated(IRealTimeFeedEvents_SatelliteInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_DateTimeUpdated(IRealTimeFeedEvents_DateTimeUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_DateTimeUpdated(IRealTimeFeedEvents_DateTimeUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_DgpsInfoUpdated(IRealTimeFeedEvents_DgpsInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_DgpsInfoUpdated(IRealTimeFeedEvents_DgpsInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_ConnectionStatusUpdated(IRealTimeFeedEvents_ConnectionStatusUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_ConnectionStatusUpdated(IRealTimeFeedEvents_ConnectionStatusUpdatedEventHandler A_1);
 }
 
     /// <summary>
@@ -200,6 +374,60 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_RealTimeFeedChanged(IRealTimeFeedManagerEvents_RealTimeFeedChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_RealTimeFeedChanged(IRealTimeFeedManagerEvents_RealTimeFeedChangedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PositionUpdated(IRealTimeFeedManagerEvents_PositionUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PositionUpdated(IRealTimeFeedManagerEvents_PositionUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_MagneticVarianceUpdated(IRealTimeFeedManagerEvents_MagneticVarianceUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_MagneticVarianceUpdated(IRealTimeFeedManagerEvents_MagneticVarianceUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_GroundCourseUpdated(IRealTimeFeedManagerEvents_GroundCourseUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_GroundCourseUpdated(IRealTimeFeedManagerEvents_GroundCourseUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_DopInfoUpdated(IRealTimeFeedManagerEvents_DopInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_DopInfoUpdated(IRealTimeFeedManagerEvents_DopInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_SatelliteInfoUpdated(IRealTimeFeedManagerEvents_SatelliteInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_SatelliteInfoUpdated(IRealTimeFeedManagerEvents_SatelliteInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_DateTimeUpdated(IRealTimeFeedManagerEvents_DateTimeUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_DateTimeUpdated(IRealTimeFeedManagerEvents_DateTimeUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_DgpsInfoUpdated(IRealTimeFeedManagerEvents_DgpsInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_DgpsInfoUpdated(IRealTimeFeedManagerEvents_DgpsInfoUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_ConnectionStatusUpdated(IRealTimeFeedManagerEvents_ConnectionStatusUpdatedEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_ConnectionStatusUpdated(IRealTimeFeedManagerEvents_ConnectionStatusUpdatedEventHandler A_1);
 }
 
     /// <summary>
@@ -296,6 +524,24 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnCreate(IRelationshipClassEvents_OnCreateEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnCreate(IRelationshipClassEvents_OnCreateEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnDelete(IRelationshipClassEvents_OnDeleteEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnDelete(IRelationshipClassEvents_OnDeleteEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_OnChange(IRelationshipClassEvents_OnChangeEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_OnChange(IRelationshipClassEvents_OnChangeEventHandler A_1);
 }
 
     /// <summary>
@@ -333,6 +579,36 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_PutMessage(IRepairConnectivityProgressEvents_PutMessageEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_PutMessage(IRepairConnectivityProgressEvents_PutMessageEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_MaxFeatures(IRepairConnectivityProgressEvents_MaxFeaturesEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_MaxFeatures(IRepairConnectivityProgressEvents_MaxFeaturesEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_StepValue(IRepairConnectivityProgressEvents_StepValueEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_StepValue(IRepairConnectivityProgressEvents_StepValueEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_Step(IRepairConnectivityProgressEvents_StepEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_Step(IRepairConnectivityProgressEvents_StepEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_IsCancelled(IRepairConnectivityProgressEvents_IsCancelledEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_IsCancelled(IRepairConnectivityProgressEvents_IsCancelledEventHandler A_1);
 }
 
     /// <summary>
@@ -369,6 +645,12 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_Startup(IReplicaProgress_StartupEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_Startup(IReplicaProgress_StartupEventHandler A_1);
 }
 
     /// <summary>
@@ -406,6 +688,8 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+public virtual extern event IRasterDataManagementEvents_OnEventEventHandler OnEvent;
 }
 
     /// <summary>
@@ -444,6 +728,24 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_FireTitle(IRasterStatus2_FireTitleEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_FireTitle(IRasterStatus2_FireTitleEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_FireMessage(IRasterStatus2_FireMessageEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_FireMessage(IRasterStatus2_FireMessageEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_FireContinue(IRasterStatus2_FireContinueEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_FireContinue(IRasterStatus2_FireContinueEventHandler A_1);
 }
 
     /// <summary>
@@ -481,6 +783,12 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+public virtual extern event IRasterStatusEvent2_TitleEventHandler Title;
+
+public virtual extern event IRasterStatusEvent2_MessageEventHandler Message;
+
+public virtual extern event IRasterStatusEvent2_ContinueEventHandler Continue;
 }
 
     /// <summary>
@@ -518,6 +826,12 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+public virtual extern event IRasterStatusEvent_StartEventHandler Start;
+
+public virtual extern event IRasterStatusEvent_StepEventHandler Step;
+
+public virtual extern event IRasterStatusEvent_StopEventHandler Stop;
 }
 
     /// <summary>
@@ -555,6 +869,24 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_FireStart(IRasterStatus_FireStartEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_FireStart(IRasterStatus_FireStartEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_FireStep(IRasterStatus_FireStepEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_FireStep(IRasterStatus_FireStepEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void add_FireStop(IRasterStatus_FireStopEventHandler A_1);
+
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+public virtual extern void remove_FireStop(IRasterStatus_FireStopEventHandler A_1);
 }
 
     /// <summary>
@@ -592,5 +924,19 @@ public virtual extern void AdviseEvents([System.Runtime.InteropServices.InAttrib
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 public virtual extern void UnadviseEvents();
+
+public virtual extern event ISceneControlEvents_OnMouseDownEventHandler OnMouseDown;
+
+public virtual extern event ISceneControlEvents_OnMouseUpEventHandler OnMouseUp;
+
+public virtual extern event ISceneControlEvents_OnMouseMoveEventHandler OnMouseMove;
+
+public virtual extern event ISceneControlEvents_OnDoubleClickEventHandler OnDoubleClick;
+
+public virtual extern event ISceneControlEvents_OnKeyDownEventHandler OnKeyDown;
+
+public virtual extern event ISceneControlEvents_OnKeyUpEventHandler OnKeyUp;
+
+public virtual extern event ISceneControlEvents_OnSceneReplacedEventHandler OnSceneReplaced;
 }
 }

@@ -350,7 +350,7 @@ using ESRI.ArcGIS.Geodatabase;
       /// SuppressFinalize keeps the runtime from finalizing this instance again after an explicit
       /// Dispose.
       /// </summary>
-      public void Dispose() { Finalize(); System.GC.SuppressFinalize(this); }
+      public void Dispose() { typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null); System.GC.SuppressFinalize(this); }
   }
 
   /// <summary>
@@ -601,7 +601,7 @@ using ESRI.ArcGIS.Geodatabase;
       m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
     }
 
-    public void Dispose() { Finalize(); System.GC.SuppressFinalize(this); }
+    public void Dispose() { typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null); System.GC.SuppressFinalize(this); }
   }
 
   /// <summary>
@@ -715,7 +715,7 @@ using ESRI.ArcGIS.Geodatabase;
       m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
     }
 
-    public void Dispose() { Finalize(); System.GC.SuppressFinalize(this); }
+    public void Dispose() { typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null); System.GC.SuppressFinalize(this); }
   }
 
   /// <summary>

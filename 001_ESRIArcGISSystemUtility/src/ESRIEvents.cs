@@ -533,12 +533,12 @@ namespace ESRI.ArcGIS.SystemUtility
 		#endregion
 		#region IDispose
 		/// <summary>
-		/// Dispose runs the Finalize cleanup directly and then tells the GC to skip the finalizer,
+		/// Dispose runs the Finalize cleanup through reflection and then tells the GC to skip the finalizer,
 		/// so the cleanup does not run a second time.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 		#endregion
@@ -793,7 +793,7 @@ namespace ESRI.ArcGIS.SystemUtility
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 		#endregion
@@ -948,12 +948,12 @@ namespace ESRI.ArcGIS.SystemUtility
 		#endregion
 		#region IDispose
 		/// <summary>
-		/// Runs the Finalize cleanup directly and then suppresses the finalizer, so it runs only
+		/// Runs the Finalize cleanup through reflection and then suppresses the finalizer, so it runs only
 		/// once.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 		#endregion

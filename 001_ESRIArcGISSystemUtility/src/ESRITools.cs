@@ -300,7 +300,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	Finalize(); 
+	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         	System.GC.SuppressFinalize(this);
 		}
 	};
@@ -625,7 +625,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	Finalize(); 
+	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         	System.GC.SuppressFinalize(this);
 		}
 	};
@@ -1030,7 +1030,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	Finalize(); 
+	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         	System.GC.SuppressFinalize(this);
 		}
 	};
@@ -1188,7 +1188,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	Finalize(); 
+	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         	System.GC.SuppressFinalize(this);
 		}
 	};

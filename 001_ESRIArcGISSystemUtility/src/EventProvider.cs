@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface: each event has an add_ and a remove_ method, and both carry the DispId
   /// of that event.
   /// </summary>
-  [TypeLibType((short) 4160)]
+  [TypeLibType((short) 4160), ComEventInterface(typeof(ESRI.ArcGIS.Display.ITransformEvents), typeof(ITransformEvents_EventProvider))]
   public interface ITransformEvents_Event 
   {
     [DispId(1)]
@@ -40,80 +40,6 @@ namespace ESRI.ArcGIS.SystemUtility
     void remove_UnitsUpdated( ITransformEvents_UnitsUpdatedEventHandler A_1);
   }
   #endregion // ITransformEvents event member
-
-  #region "ITransformEvents event provider"
-  /// <summary>
-  /// One instance backs one subscription. It receives every call on the connection it was advised
-  /// on, but only forwards the one delegate field that was set.
-  /// </summary>
-  [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 4)]
-  public sealed class ITransformEvents_SinkHelper : object, ESRI.ArcGIS.Display.ITransformEvents 
-  {
-      public ITransformEvents_BoundsUpdatedEventHandler m_BoundsUpdatedDelegate;
-
-      public ITransformEvents_VisibleBoundsUpdatedEventHandler m_VisibleBoundsUpdatedDelegate;
-
-      public ITransformEvents_DeviceFrameUpdatedEventHandler m_DeviceFrameUpdatedDelegate;
-
-      public ITransformEvents_ResolutionUpdatedEventHandler m_ResolutionUpdatedDelegate;
-
-      public ITransformEvents_RotationUpdatedEventHandler m_RotationUpdatedDelegate;
-
-      public ITransformEvents_UnitsUpdatedEventHandler m_UnitsUpdatedDelegate;
-
-      /// <summary>
-      /// Cookie returned by Advise; Unadvise needs it to drop this helper's connection.
-      /// </summary>
-      public int m_dwCookie;
-
-      #region "Event raisers to call delegates"
-      public void BoundsUpdated( )
-      {
-        // The cast to object makes this a plain reference test rather than the delegate equality
-        // operator. A helper advised for another event leaves this field null, so the call is
-        // ignored.
-        if ((object) m_BoundsUpdatedDelegate != null)
-          m_BoundsUpdatedDelegate();
-        return;
-      }
-
-      public void VisibleBoundsUpdated( )
-      {
-        if ((object) m_VisibleBoundsUpdatedDelegate != null)
-          m_VisibleBoundsUpdatedDelegate();
-        return;
-      }
-
-      public void DeviceFrameUpdated( )
-      {
-        if ((object) m_DeviceFrameUpdatedDelegate != null)
-          m_DeviceFrameUpdatedDelegate();
-        return;
-      }
-
-      public void ResolutionUpdated( )
-      {
-        if ((object) m_ResolutionUpdatedDelegate != null)
-          m_ResolutionUpdatedDelegate();
-        return;
-      }
-
-      public void RotationUpdated( )
-      {
-        if ((object) m_RotationUpdatedDelegate != null)
-          m_RotationUpdatedDelegate();
-        return;
-      }
-
-      public void UnitsUpdated( )
-      {
-        if ((object) m_UnitsUpdatedDelegate != null)
-          m_UnitsUpdatedDelegate();
-        return;
-      }
-    #endregion
-  }
-  #endregion // ITransformEvents event provider
 
   #region "ITransformEvents event member implementation"
   internal sealed partial class ITransformEvents_EventProvider : ITransformEvents_Event, IDisposable
@@ -455,9 +381,9 @@ namespace ESRI.ArcGIS.SystemUtility
 
     public void Dispose()
     {
-      // Finalize is called directly. SuppressFinalize then stops the garbage collector from
+      // Finalize is called through reflection. SuppressFinalize then stops the garbage collector from
       // running it a second time.
-      this.Finalize();
+      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
 
@@ -472,7 +398,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface for the start, step and stop progress events. add_ and remove_ share
   /// each event's DispId.
   /// </summary>
-  [TypeLibType((short) 4160)]
+  [TypeLibType((short) 4160), ComEventInterface(typeof(IRasterStatus), typeof(IRasterStatus_EventProvider))]
   public interface IRasterStatus_Event 
   {
     [DispId(1)] //0x00000001
@@ -715,8 +641,8 @@ namespace ESRI.ArcGIS.SystemUtility
 
     public void Dispose()
     {
-      // SuppressFinalize after the direct Finalize call keeps it from running twice.
-      this.Finalize();
+      // SuppressFinalize after the Finalize call through reflection keeps it from running twice.
+      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
 
@@ -731,7 +657,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface for the title, message and continue events; each add_ and remove_ pair
   /// shares its event's DispId.
   /// </summary>
-  [TypeLibType((short) 4160)]
+  [TypeLibType((short) 4160), ComEventInterface(typeof(IRasterStatus2), typeof(IRasterStatus2_EventProvider))]
   public interface IRasterStatus2_Event 
   {
     [DispId(1)] //0x00000001
@@ -969,8 +895,8 @@ namespace ESRI.ArcGIS.SystemUtility
 
     public void Dispose()
     {
-      // Called directly; SuppressFinalize then keeps the garbage collector from repeating it.
-      this.Finalize();
+      // Called through reflection; SuppressFinalize then keeps the garbage collector from repeating it.
+      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
 
@@ -982,24 +908,18 @@ namespace ESRI.ArcGIS.SystemUtility
 
   #region "IRasterStatusEvent event member"
   /// <summary>
-  /// Event-source interface for start, step and stop notifications; add_ and remove_ share each
-  /// event's DispId.
+  /// Event-source interface for start, step and stop notifications, declared as events as its
+  /// provider implements them.
   /// </summary>
-  [TypeLibType((short) 4160)]
+  [TypeLibType((short) 4160), ComEventInterface(typeof(IRasterStatusEvent), typeof(IRasterStatusEvent_EventProvider))]
   public interface IRasterStatusEvent_Event 
   {
     [DispId(1)] //0x00000001
-        void add_Start( IRasterStatusEvent_StartEventHandler A_1);
-    [DispId(1)]
-    void remove_Start( IRasterStatusEvent_StartEventHandler A_1);
+    event IRasterStatusEvent_StartEventHandler Start;
     [DispId(2)] //0x00000002
-        void add_Step( IRasterStatusEvent_StepEventHandler A_1);
-    [DispId(2)]
-    void remove_Step( IRasterStatusEvent_StepEventHandler A_1);
+    event IRasterStatusEvent_StepEventHandler Step;
     [DispId(3)] //0x00000003
-        void add_Stop( IRasterStatusEvent_StopEventHandler A_1);
-    [DispId(3)]
-    void remove_Stop( IRasterStatusEvent_StopEventHandler A_1);
+    event IRasterStatusEvent_StopEventHandler Stop;
   }
   #endregion // IRasterStatusEvent event member
 

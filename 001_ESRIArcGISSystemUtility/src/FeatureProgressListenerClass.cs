@@ -23,5 +23,7 @@ using System.Runtime.InteropServices;
         public virtual extern void AdviseEvents([In, MarshalAs(UnmanagedType.IUnknown)] object unkSource, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID uid);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IFeatureProgress_StepEventHandler Step;
     }
 }

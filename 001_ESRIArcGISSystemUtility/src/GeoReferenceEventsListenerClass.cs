@@ -22,5 +22,17 @@ using System.Runtime.InteropServices;
         public virtual extern void AdviseEvents([In, MarshalAs(UnmanagedType.IUnknown)] object unkSource, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID uid);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GeoReferenceModified(IGeoReferenceEvents_GeoReferenceModifiedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GeoReferenceModified(IGeoReferenceEvents_GeoReferenceModifiedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GeoReferenceReset(IGeoReferenceEvents_GeoReferenceResetEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GeoReferenceReset(IGeoReferenceEvents_GeoReferenceResetEventHandler A_1);
     }
 }

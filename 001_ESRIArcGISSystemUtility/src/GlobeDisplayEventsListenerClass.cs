@@ -22,5 +22,65 @@ using System.Runtime.InteropServices;
         public virtual extern void AdviseEvents([In, MarshalAs(UnmanagedType.IUnknown)] object unkSource, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID uid);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ActiveViewerChanged(IGlobeDisplayEvents_ActiveViewerChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ActiveViewerChanged(IGlobeDisplayEvents_ActiveViewerChangedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ViewerAdded(IGlobeDisplayEvents_ViewerAddedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ViewerAdded(IGlobeDisplayEvents_ViewerAddedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ViewerRemoved(IGlobeDisplayEvents_ViewerRemovedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ViewerRemoved(IGlobeDisplayEvents_ViewerRemovedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_InteractionStopped(IGlobeDisplayEvents_InteractionStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_InteractionStopped(IGlobeDisplayEvents_InteractionStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_BatchTileGenerationStarted(IGlobeDisplayEvents_BatchTileGenerationStartedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BatchTileGenerationStarted(IGlobeDisplayEvents_BatchTileGenerationStartedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_BatchTileGenerationStopped(IGlobeDisplayEvents_BatchTileGenerationStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BatchTileGenerationStopped(IGlobeDisplayEvents_BatchTileGenerationStoppedEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_BeforeDraw(IGlobeDisplayEvents_BeforeDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_BeforeDraw(IGlobeDisplayEvents_BeforeDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AfterDraw(IGlobeDisplayEvents_AfterDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AfterDraw(IGlobeDisplayEvents_AfterDrawEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_VectorOverflow(IGlobeDisplayEvents_VectorOverflowEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_VectorOverflow(IGlobeDisplayEvents_VectorOverflowEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_TileOverflow(IGlobeDisplayEvents_TileOverflowEventHandler A_1);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TileOverflow(IGlobeDisplayEvents_TileOverflowEventHandler A_1);
     }
 }

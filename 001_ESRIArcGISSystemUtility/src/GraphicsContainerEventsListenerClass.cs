@@ -22,5 +22,15 @@ using System.Runtime.InteropServices;
         public virtual extern void AdviseEvents([In, MarshalAs(UnmanagedType.IUnknown)] object unkSource, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.UID uid);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnadviseEvents();
+
+        public virtual extern event IGraphicsContainerEvents_ElementAddedEventHandler ElementAdded;
+
+        public virtual extern event IGraphicsContainerEvents_ElementsAddedEventHandler ElementsAdded;
+
+        public virtual extern event IGraphicsContainerEvents_ElementDeletedEventHandler ElementDeleted;
+
+        public virtual extern event IGraphicsContainerEvents_AllElementsDeletedEventHandler AllElementsDeleted;
+
+        public virtual extern event IGraphicsContainerEvents_ElementUpdatedEventHandler ElementUpdated;
     }
 }

@@ -467,9 +467,9 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-			// Runs the teardown in Finalize directly, then tells the GC not to call the finalizer
+			// Runs the teardown in Finalize through reflection, then tells the GC not to call the finalizer
 			// for this object later.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -184,12 +184,12 @@ namespace ESRI.ArcGIS.SystemUtility{
 		private System.Collections.ArrayList m_aEventSinkHelpers;
 		private IConnectionPoint m_ConnectionPoint;
 		/// <summary>
-		/// Runs the cleanup directly and then suppresses finalization, so the collector does not
+		/// Runs the Finalize cleanup through reflection and then suppresses finalization, so the collector does not
 		/// run it a second time.
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

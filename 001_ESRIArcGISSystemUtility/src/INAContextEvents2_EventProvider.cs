@@ -127,7 +127,7 @@ namespace ESRI.ArcGIS.SystemUtility
         }
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
             return;
         }

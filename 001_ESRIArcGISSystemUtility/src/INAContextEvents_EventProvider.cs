@@ -217,12 +217,12 @@ namespace ESRI.ArcGIS.SystemUtility
             return;
         }
         /// <summary>
-        /// SuppressFinalize follows the direct Finalize call so the finalizer does not run a second
+        /// SuppressFinalize follows the Finalize call through reflection so the finalizer does not run a second
         /// time.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
             return;
         }

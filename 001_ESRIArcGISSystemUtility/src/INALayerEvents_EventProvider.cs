@@ -289,11 +289,11 @@ namespace ESRI.ArcGIS.SystemUtility
             return;
         }
         /// <summary>
-        /// Suppresses the finalizer after running it directly, so cleanup happens once.
+        /// Suppresses the finalizer after running it through reflection, so cleanup happens once.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
             return;
         }

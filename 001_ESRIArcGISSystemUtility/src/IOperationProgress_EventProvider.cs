@@ -92,7 +92,7 @@ namespace ESRI.ArcGIS.SystemUtility{
             return;
         }
         public void Dispose(){
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
             return;
         }

@@ -909,7 +909,7 @@ namespace ESRI.ArcGIS.SystemUtility
 		{
 			// This runs the finalizer's cleanup now. SuppressFinalize then stops the garbage
 			// collector from running it a second time.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
     }

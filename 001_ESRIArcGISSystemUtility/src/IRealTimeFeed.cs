@@ -535,12 +535,12 @@ namespace ESRI.ArcGIS.SystemUtility
 			}
 		}
 		/// <summary>
-		/// Calls Finalize directly, then suppresses the finalizer so the runtime does not run it a
+		/// Calls Finalize through reflection, then suppresses the finalizer so the runtime does not run it a
 		/// second time.
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 		/// <summary>

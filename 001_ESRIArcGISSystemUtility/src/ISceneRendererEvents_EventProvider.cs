@@ -71,7 +71,7 @@ internal ISceneRendererEvents_SinkHelper() {
 		private IConnectionPoint m_ConnectionPoint;
 		public void Dispose()
 		{
-			this.Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

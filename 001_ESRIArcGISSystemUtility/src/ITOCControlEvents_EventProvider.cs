@@ -559,7 +559,7 @@ namespace ESRI.ArcGIS.SystemUtility
         // Implements the Dispose function of the IDisposable interface.
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -255,7 +255,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // Finalize has just run the teardown, so SuppressFinalize keeps the runtime from
             // running it a second time.
             GC.SuppressFinalize(this);
@@ -398,7 +398,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -541,7 +541,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
