@@ -16,6 +16,10 @@ namespace ESRI.ArcGIS.Display
 
 	public interface IDisplayTransformation { }
 
+	public interface ISimpleTextSymbol { }
+
+	public interface ISymbol { }
+
 	public interface ITransformEvents
 	{
 		void BoundsUpdated(IDisplayTransformation p1);
