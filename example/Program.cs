@@ -6,8 +6,15 @@ namespace Example
 	{
 		private static int Main(string[] args)
 		{
-			Console.WriteLine("usage: dotnet run --project example -- <command> ...");
-			return args.Length == 0 ? 0 : 1;
+			string[] rest = args.Length > 0 ? args[1..] : args;
+			switch (args.Length > 0 ? args[0] : "")
+			{
+				case "raster":
+					return RasterExample.Run(rest);
+				default:
+					Console.WriteLine("usage: dotnet run --project example -- raster <file.tif> <database file> [construct options]");
+					return 1;
+			}
 		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Security.Permissions;
 using Microsoft.VisualC;
+using belvivan;
 
 internal partial class Module1
 {

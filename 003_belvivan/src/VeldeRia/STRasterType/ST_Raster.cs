@@ -202,7 +202,7 @@ namespace VeldeRia.STRasterType
 			SqlChars s;
 			// A null parameter asks STRaster_Data.describe for its default set of values.
 			s = describe(SqlString.Null);	
-			return s.ToString();
+			return s.ToSqlString().ToString();
         }
 		
 		/// <summary>

@@ -51,6 +51,7 @@ public class ST_RasterQuery_IO : IDisposable
                     
                     inBr = new System.IO.BinaryReader(blobRaster.Stream);
                     data = new STRaster_Data();
+                    data.STRaster_id = inBr.ReadInt32();
                     data.Read(inBr);
                     STRaster_Data.rasterInit(data, raster);
                 
