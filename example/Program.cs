@@ -11,8 +11,11 @@ namespace Example
 			{
 				case "raster":
 					return RasterExample.Run(rest);
+				case "events":
+					return EventsExample.Run(rest);
 				default:
-					Console.WriteLine("usage: dotnet run --project example -- raster <file.tif> <database file> [construct options]");
+					Console.WriteLine("usage: dotnet run --project example -- raster <file.tif | pixel data> <database file> [construct options]");
+					Console.WriteLine("       dotnet run --project example -- events");
 					return 1;
 			}
 		}

@@ -23,14 +23,17 @@ namespace Example
 		{
 			if (args.Length < 2)
 			{
-				Console.WriteLine("usage: raster <file.tif> <database file> [construct options]");
+				Console.WriteLine("usage: raster <file.tif | pixel data> <database file> [construct options]");
 				return 1;
 			}
 			string file = args[0];
 			Environment.SetEnvironmentVariable("RASTER_DB", args[1]);
 			string options = args.Length > 2 ? args[2] : null;
 
-			ST_Raster raster = ST_Raster.Parse(new SqlString(options == null ? file : file + "," + options));
+			// Pixel data in its text form (width,height,bands,pixeltype,hexbytes) in place of a file.
+			ST_Raster raster = !File.Exists(file) && file.Split(',').Length == 5
+				? ST_Raster.construct(SqlString.Null, ST_Pixeldata.Parse(file), options ?? SqlString.Null)
+				: ST_Raster.Parse(new SqlString(options == null ? file : file + "," + options));
 			Console.WriteLine("built:         " + raster);
 			if (raster.raster_id == -1)
 			{
