@@ -61,10 +61,9 @@ namespace Example
 				Console.WriteLine("subset:        " + part.describe("width,height,minx,miny,maxx,maxy").ToSqlString());
 			}
 
-			byte[] stored = Store(raster);
 			int bands = raster.rasterData.rasterBandCount;
 			int width = Convert.ToInt32(Describe(raster, "width")), height = Convert.ToInt32(Describe(raster, "height"));
-			PrepareDatabase(args[1], stored, raster);
+			PrepareDatabase(args[1], raster);
 			int maxRow = (height - 1) / TileSize, maxCol = (width - 1) / TileSize;
 
 			string sql = null;
@@ -175,7 +174,7 @@ namespace Example
 		/// the stored raster twice (ids 1 and 2) and its tiles: every band at levels 0 to 2, each
 		/// level keeping every second cell of the one before, in tiles of TileSize cells.
 		/// </summary>
-		private static void PrepareDatabase(string database, byte[] stored, ST_Raster raster)
+		private static void PrepareDatabase(string database, ST_Raster raster)
 		{
 			foreach (string old in new[] { database, Path.ChangeExtension(Path.GetFullPath(database), null) + ".dbo.db" }) File.Delete(old);
 			string schema = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "raster_schema.sql"));
@@ -190,24 +189,24 @@ namespace Example
 				raster.STRaster_id = id;
 				Execute("insert into rasters values (@p0, @p1)", id, Store(raster));
 			}
+			// The raster again with one-unit cells from (0, 0), so that its windows count cells.
 			string file = Path.Combine(Path.GetTempPath(), "example-tiles.tif");
 			raster.exportToFile(file, SqlString.Null);
+			ST_Raster placed = ST_Raster.construct(file, ST_Pixeldata.Null, "CellsizeX=1;CellsizeY=1;XOrigin=0;YOrigin=0");
+			File.Delete(file);
+			int width = Convert.ToInt32(Describe(placed, "width")), height = Convert.ToInt32(Describe(placed, "height"));
 			int pixelBytes = 0;
-			for (int band = 1; band <= raster.rasterData.rasterBandCount; band++)
+			for (int level = 0, step = 1; level <= 2; level++, step *= 2)
 			{
-				for (int level = 0, step = 1; level <= 2; level++, step *= 2)
+				ST_Raster levelRaster = placed.subset("0," + (-height) + "," + width + ",0", "x_scale=" + step + ";y_scale=" + step);
+				int span = TileSize * step;
+				for (int row = 0; row * span < height; row++)
 				{
-					ST_Raster levelRaster = ST_Raster.construct(file, ST_Pixeldata.Null, "CellsizeX=1;CellsizeY=1;XOrigin=0;YOrigin=0");
-					int width = Convert.ToInt32(Describe(levelRaster, "width")), height = Convert.ToInt32(Describe(levelRaster, "height"));
-					levelRaster = levelRaster.subset("0," + (-height) + "," + width + ",0", "x_scale=" + step + ";y_scale=" + step);
-					width = Convert.ToInt32(Describe(levelRaster, "width"));
-					height = Convert.ToInt32(Describe(levelRaster, "height"));
-					for (int row = 0; row * TileSize < height; row++)
+					for (int col = 0; col * span < width; col++)
 					{
-						for (int col = 0; col * TileSize < width; col++)
+						ST_Raster tile = levelRaster.subset(col * span + "," + (-(row + 1) * span) + "," + (col + 1) * span + "," + (-row * span), SqlString.Null);
+						for (int band = 1; band <= tile.rasterData.rasterBandCount; band++)
 						{
-							int span = TileSize * step;
-							ST_Raster tile = levelRaster.subset(col * span + "," + (-(row + 1) * span) + "," + (col + 1) * span + "," + (-row * span), SqlString.Null);
 							byte[] pixels = tile.rasterData.rasterband_list[band - 1].pixels;
 							pixelBytes += pixels.Length;
 							Execute("insert into dbo.blk_1 values (@p0, @p1, @p2, @p3, @p4)", band, level, row, col, pixels);
@@ -215,7 +214,6 @@ namespace Example
 					}
 				}
 			}
-			File.Delete(file);
 			Console.WriteLine("database:      " + Path.GetFullPath(database) + ": 2 rasters, tiles of " + pixelBytes + " pixel bytes");
 		}
 
