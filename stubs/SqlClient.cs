@@ -5,7 +5,8 @@
 // RASTER_DB (default raster.db in the current directory). The server's dialect that the given SQL
 // uses is made to work on SQLite here: DATALENGTH is a registered function, an owner-qualified
 // name owner.table finds its table in a database attached under the owner's name (the file
-// <database>.<owner>.db beside the main one), and varbinary(max) is stored as a blob.
+// <database>.<owner>.db beside the main one), and varbinary(max) is stored as a blob. As inside the
+// server, each Open sees the database as it is then: SQLite's connection pooling is off.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -20,6 +21,7 @@ namespace System.Data.SqlClient
 	{
 		internal SqliteConnection m_sqlite;
 		internal string m_path;
+		private readonly HashSet<string> m_owners = new HashSet<string>();
 
 		public SqlConnection(string connectionString)
 		{
@@ -30,7 +32,8 @@ namespace System.Data.SqlClient
 		public void Open()
 		{
 			m_path = Path.GetFullPath(Environment.GetEnvironmentVariable("RASTER_DB") ?? "raster.db");
-			m_sqlite = new SqliteConnection("Data Source=" + m_path);
+			m_sqlite = new SqliteConnection("Data Source=" + m_path + ";Pooling=False");
+			m_owners.Clear();
 			m_sqlite.Open();
 			m_sqlite.CreateFunction("DATALENGTH", (byte[] data) => data == null ? (long?)null : data.Length);
 		}
@@ -41,8 +44,10 @@ namespace System.Data.SqlClient
 			m_sqlite = null;
 		}
 
-		internal void Attach(string owner)
+		/// <summary>False where the owner is attached already, so its table is really missing.</summary>
+		internal bool Attach(string owner)
 		{
+			if (!m_owners.Add(owner)) return false;
 			string file = Path.ChangeExtension(m_path, null) + "." + owner + ".db";
 			using (SqliteCommand attach = m_sqlite.CreateCommand())
 			{
@@ -50,12 +55,13 @@ namespace System.Data.SqlClient
 				attach.Parameters.AddWithValue("$file", file);
 				attach.ExecuteNonQuery();
 			}
+			return true;
 		}
 	}
 
 	public sealed class SqlCommand
 	{
-		private static readonly Regex UnknownOwner = new Regex(@"unknown database (\w+)");
+		private static readonly Regex UnknownOwner = new Regex(@"unknown database (?<owner>\w+)|no such table: (?<owner>\w+)\.");
 		private static readonly Regex MaxBinary = new Regex(@"varbinary\s*\(\s*max\s*\)", RegexOptions.IgnoreCase);
 
 		public SqlCommand()
@@ -107,8 +113,7 @@ namespace System.Data.SqlClient
 				catch (SqliteException e)
 				{
 					Match owner = UnknownOwner.Match(e.Message);
-					if (!owner.Success) throw new SqlException(e);
-					Connection.Attach(owner.Groups[1].Value);
+					if (!owner.Success || !Connection.Attach(owner.Groups["owner"].Value)) throw new SqlException(e);
 				}
 			}
 		}

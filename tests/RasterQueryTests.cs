@@ -174,6 +174,7 @@ namespace Tests
 		[Fact]
 		public unsafe void Raster_query_hands_back_each_stored_raster_and_Parse_reads_one_by_query()
 		{
+			Prepare();
 			Execute("create table rasters (id int primary key, raster varbinary(max))");
 			ST_Raster first = ST_Raster.construct(SqlString.Null, ST_Pixeldata.Parse("2,1,1,UINT8,0102"), "raster_id=3;XOrigin=0;YOrigin=1;CellsizeX=1;CellsizeY=1");
 			ST_Raster second = ST_Raster.construct(SqlString.Null, ST_Pixeldata.Parse("1,1,3,INT32,000000010000000200000003"), "raster_id=4;type=2");
@@ -194,6 +195,11 @@ namespace Tests
 
 			ST_Raster byQuery = ST_Raster.Parse("select raster from rasters where id = 2,type=5");
 			Assert.Equal("raster_id=4;type=5;bands=3;width=1;height=1;pixel_type=INT32", byQuery.ToString());
+
+			// The host makes the database anew, as the example does: each connection sees the new file and the owner's tables.
+			foreach (string file in Directory.GetFiles(m_dir)) File.Delete(file);
+			Prepare();
+			Assert.Equal(16, Tiles(1, 0));
 		}
 	}
 }
