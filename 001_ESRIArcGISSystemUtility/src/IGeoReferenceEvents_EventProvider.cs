@@ -267,7 +267,27 @@ namespace ESRI.ArcGIS.SystemUtility
 		
 		public void Dispose()
 		{
-      // Does not unadvise. Remaining handlers stay connected until removed.
+      // Unadvises all remaining handlers and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int helperCount = m_aEventSinkHelpers.Count;
+					for (int helperIndex = 0; helperIndex < helperCount; ++helperIndex)
+					{
+						IGeoReferenceEvents_SinkHelper helper = (IGeoReferenceEvents_SinkHelper) m_aEventSinkHelpers[helperIndex];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
       GC.SuppressFinalize(this);
 		}
 	}
