@@ -467,8 +467,30 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose() 
 		{
-			// Only finalization is suppressed. Advised helpers stay connected until removed
-			// through the remove methods.
+			// Unadvises every helper still connected and releases the connection point, then
+			// suppresses finalization.
+			Boolean l_LockTaken = false;
+			try
+			{
+				System.Threading.Monitor.Enter(this, ref l_LockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					Int32 l_Count = m_aEventSinkHelpers.Count;
+					for (Int32 l_Counter = 0; l_Counter < l_Count; l_Counter++)
+					{
+						IGlobeControlEvents_SinkHelper l_SinkHelper = (IGlobeControlEvents_SinkHelper) m_aEventSinkHelpers[l_Counter];
+						m_ConnectionPoint.Unadvise(l_SinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				if (l_LockTaken)
+					System.Threading.Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
