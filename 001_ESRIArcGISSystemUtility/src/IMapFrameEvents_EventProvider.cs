@@ -126,7 +126,27 @@ namespace ESRI.ArcGIS.SystemUtility
 		
 		public void Dispose()
 		{
-      // Does not unadvise, so remaining handlers stay connected.
+      // Unadvises remaining handlers and releases the connection point.
+      System.Threading.Monitor.Enter(this);
+      try
+      {
+        if (m_ConnectionPoint != null)
+        {
+          int helperCount = m_aEventSinkHelpers.Count;
+          for (int helperIndex = 0; helperIndex < helperCount; ++helperIndex)
+          {
+            IMapFrameEvents_SinkHelper helper = (IMapFrameEvents_SinkHelper) m_aEventSinkHelpers[helperIndex];
+            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+          }
+          m_aEventSinkHelpers = null;
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit(this);
+      }
       GC.SuppressFinalize(this);
 		}
 	}
