@@ -435,8 +435,26 @@ namespace ESRI.ArcGIS.SystemUtility
 		
 		public void Dispose()
 		{
-      // Does not unadvise or release the connection point. Handlers still registered stay
-      // connected.
+      // Unadvises every sink still registered and releases the connection point.
+      System.Threading.Monitor.Enter(this);
+      try
+      {
+        if (m_ConnectionPoint != null)
+        {
+          if (m_aEventSinkHelpers != null)
+          {
+            foreach (IPageEvents_SinkHelper helper in m_aEventSinkHelpers)
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            m_aEventSinkHelpers = null;
+          }
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit(this);
+      }
       GC.SuppressFinalize(this);
 		}
 	}
