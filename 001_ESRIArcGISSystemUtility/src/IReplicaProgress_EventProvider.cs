@@ -75,6 +75,15 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose ()
 		{
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IReplicaProgress_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
