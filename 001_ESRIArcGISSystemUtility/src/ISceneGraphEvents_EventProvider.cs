@@ -364,10 +364,22 @@ namespace ESRI.ArcGIS.SystemUtility
 		}
 
 		/// <summary>
-		/// Only suppresses finalization. Connections stay advised until their handlers are removed.
+		/// Unadvises every remaining helper, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose ()
 		{
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					int helperCount = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < helperCount; index++) {
+						ISceneGraphEvents_SinkHelper sinkHelper = (ISceneGraphEvents_SinkHelper)m_aEventSinkHelpers [index];
+						m_ConnectionPoint.Unadvise (sinkHelper.m_dwCookie);
+					}
+					m_aEventSinkHelpers = null;
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
