@@ -37,9 +37,9 @@ namespace ESRI.ArcGIS.SystemUtility
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            // IID of the source event interface whose connection point is requested. The
-            // Guid(byte[]) constructor needs exactly 16 bytes.
-            Guid interfaceId = new Guid((new byte[] {98, 121, 67, 11, 249, 137, 212, 17, 139, 95, 0, 0, 0, 0,0,0}));
+            // IID of the source event interface whose connection point is requested, read from
+            // the interop type of that interface.
+            Guid interfaceId = typeof(IWorkspaceEditEvents).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref interfaceId, out connectionPoint);
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
             // A fresh, empty list on every Init, and Init runs only while m_ConnectionPoint is
