@@ -267,7 +267,28 @@ namespace ESRI.ArcGIS.SystemUtility
         //Implements IDisposable
         public void Dispose()
         {
-            // Sinks stay advised after Dispose; only the remove methods unadvise them.
+            // Unadvises every remaining sink and releases the connection point.
+            try
+            {
+                System.Threading.Monitor.Enter(this);
+                if (m_ConnectionPoint != null)
+                    {
+                        if (m_aEventSinkHelpers != null)
+                            {
+                                foreach (IWorkspaceEvents_SinkHelper sink in m_aEventSinkHelpers)
+                                    {
+                                        m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                                    }
+                            }
+                        Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
