@@ -246,8 +246,24 @@ namespace ESRI.ArcGIS.SystemUtility
         // dispose
         public void Dispose()
         {
-            // Only finalization is suppressed. Connections advised by add_ stay in place until the
-            // matching remove_ calls run.
+            // Connections advised by add_ are unadvised and the connection point is released.
+            bool __lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref __lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IAnnotationErrorEvents_SinkHelper oEventSinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                if (__lockTaken) System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
