@@ -150,6 +150,32 @@ namespace ESRI.ArcGIS.SystemUtility
 
         private void Dispose(bool disposing)
         {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int c = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    while (index < c)
+                    {
+                        ILayerEvents_SinkHelper pSink = (ILayerEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                        index = index + 1;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken) System.Threading.Monitor.Exit(this);
+            }
         }
 	}
 }
