@@ -1337,7 +1337,7 @@ internal partial class Module1
             return true;
         }
         // The first child field's split kind chooses which grandchild pattern is allowed:
-        // horizontal-only needs 0101 in the low 4 bits, vertical-only needs 1100, and
+        // horizontal-only needs 0101 in the low 4 bits, vertical-only needs 1010, and
         // split-both-ways needs all 8 bits set.
         int kind = val >> 2 & 3;
         switch (kind)
@@ -1349,7 +1349,7 @@ internal partial class Module1
             }
             break;
         case 2:
-            if ((shifted & 15) != 12)
+            if ((shifted & 15) != 10)
             {
                 return false;
             }
