@@ -313,6 +313,12 @@ namespace VeldeRia.STRasterUtil
 		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing) {
+				if (connection.isPrepared)
+				{
+					connection.myReader.Close();
+					connection.Conn.Close();
+					connection.isPrepared = false;
+				}
 				
 			}
 		}
