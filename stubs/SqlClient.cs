@@ -96,6 +96,11 @@ namespace System.Data.SqlClient
 			return Run(command => command.ExecuteScalar());
 		}
 
+		/// <summary>Holds nothing to release: each execution makes its own SQLite command.</summary>
+		public void Dispose()
+		{
+		}
+
 		private T Run<T>(Func<SqliteCommand, T> execute)
 		{
 			if (Connection == null || Connection.m_sqlite == null)

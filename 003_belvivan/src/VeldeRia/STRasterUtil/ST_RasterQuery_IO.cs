@@ -55,6 +55,11 @@ public class ST_RasterQuery_IO : IDisposable
                     data.Read(inBr);
                     STRaster_Data.rasterInit(data, raster);
                 
+                } else {
+                    byte *p = (byte *) raster;
+                    for (int i = 0; i < sizeof(ST_RASTER_TYPE); i++) {
+                        p[i] = 0;
+                    }
                 }
                 
             } else {
@@ -80,6 +85,15 @@ public class ST_RasterQuery_IO : IDisposable
     protected virtual void Dispose(bool disposing) {
         if (disposing) {
             // Free other state (managed objects).
+            if (connection.myReader != null) {
+                connection.myReader.Close();
+            }
+            if (connection.myCommand != null) {
+                connection.myCommand.Dispose();
+            }
+            if (connection.Conn != null) {
+                connection.Conn.Close();
+            }
         }
     } 
     public void Dispose() {
