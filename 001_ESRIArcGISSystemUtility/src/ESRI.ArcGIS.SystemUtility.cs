@@ -350,7 +350,27 @@ using ESRI.ArcGIS.Geodatabase;
       /// SuppressFinalize keeps the runtime from finalizing this instance again after an explicit
       /// Dispose.
       /// </summary>
-      public void Dispose() { typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null); System.GC.SuppressFinalize(this); }
+      public void Dispose()
+      {
+        // Unadvises every sink still advised and releases the connection point.
+        System.Threading.Monitor.Enter(this);
+        try
+        {
+          if (m_ConnectionPoint != null)
+          {
+            foreach (IRepairConnectivityProgressEvents_SinkHelper helper in m_aEventSinkHelpers)
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
+            m_aEventSinkHelpers = null;
+          }
+        }
+        finally
+        {
+          System.Threading.Monitor.Exit(this);
+        }
+        System.GC.SuppressFinalize(this);
+      }
   }
 
   /// <summary>
@@ -601,7 +621,27 @@ using ESRI.ArcGIS.Geodatabase;
       m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
     }
 
-    public void Dispose() { typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null); System.GC.SuppressFinalize(this); }
+    public void Dispose()
+    {
+      // Unadvises every sink still advised and releases the connection point.
+      System.Threading.Monitor.Enter(this);
+      try
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (IObjectClassEvents_SinkHelper helper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit(this);
+      }
+      System.GC.SuppressFinalize(this);
+    }
   }
 
   /// <summary>
@@ -715,7 +755,27 @@ using ESRI.ArcGIS.Geodatabase;
       m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
     }
 
-    public void Dispose() { typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null); System.GC.SuppressFinalize(this); }
+    public void Dispose()
+    {
+      // Unadvises every sink still advised and releases the connection point.
+      System.Threading.Monitor.Enter(this);
+      try
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (ITopologyClassEvents_SinkHelper helper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit(this);
+      }
+      System.GC.SuppressFinalize(this);
+    }
   }
 
   /// <summary>

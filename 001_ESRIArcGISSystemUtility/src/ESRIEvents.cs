@@ -533,12 +533,26 @@ namespace ESRI.ArcGIS.SystemUtility
 		#endregion
 		#region IDispose
 		/// <summary>
-		/// Dispose runs the Finalize cleanup through reflection and then tells the GC to skip the finalizer,
-		/// so the cleanup does not run a second time.
+		/// Unadvises every sink still advised, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IRealTimeFeedManagerEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 		#endregion
@@ -788,12 +802,26 @@ namespace ESRI.ArcGIS.SystemUtility
 		#endregion
 		#region IDispose
 		/// <summary>
-		/// Same pattern as the other providers: run the Finalize cleanup now and suppress the
-		/// finalizer afterwards.
+		/// Unadvises every sink still advised, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (INetworkLoaderProgress_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 		#endregion
@@ -948,12 +976,26 @@ namespace ESRI.ArcGIS.SystemUtility
 		#endregion
 		#region IDispose
 		/// <summary>
-		/// Runs the Finalize cleanup through reflection and then suppresses the finalizer, so it runs only
-		/// once.
+		/// Unadvises every sink still advised, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IComPropertySheetEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 		#endregion

@@ -300,8 +300,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-        	System.GC.SuppressFinalize(this);
+			// Unadvises every sink still advised and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IRasterStatusEvent_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			System.GC.SuppressFinalize(this);
 		}
 	};
 	#endregion
@@ -625,8 +641,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-        	System.GC.SuppressFinalize(this);
+			// Unadvises every sink still advised and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IRasterStatusEvent2_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			System.GC.SuppressFinalize(this);
 		}
 	};
 	#endregion
@@ -1030,8 +1062,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-        	System.GC.SuppressFinalize(this);
+			// Unadvises every sink still advised and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IERasterStatus_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			System.GC.SuppressFinalize(this);
 		}
 	};
 	#endregion
@@ -1188,8 +1236,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
 		public void Dispose()
 		{
-	typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-        	System.GC.SuppressFinalize(this);
+			// Unadvises every sink still advised and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IRasterDataManagementEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			System.GC.SuppressFinalize(this);
 		}
 	};
 	#endregion

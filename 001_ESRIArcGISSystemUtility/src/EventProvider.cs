@@ -381,10 +381,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
     public void Dispose()
     {
-      // Finalize is called through reflection. SuppressFinalize then stops the garbage collector from
-      // running it a second time.
-      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-      System.GC.SuppressFinalize(this);
+        // Unadvises every sink still advised and releases the connection point.
+        System.Threading.Monitor.Enter(this);
+        try
+        {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (ITransformEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(this);
+        }
+        System.GC.SuppressFinalize(this);
     }
 
     private System.WeakReference m_wkConnectionPointContainer;
@@ -641,9 +655,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
     public void Dispose()
     {
-      // SuppressFinalize after the Finalize call through reflection keeps it from running twice.
-      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-      System.GC.SuppressFinalize(this);
+        // Unadvises every sink still advised and releases the connection point.
+        System.Threading.Monitor.Enter(this);
+        try
+        {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (IRasterStatus_SinkHelper helper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(this);
+        }
+        System.GC.SuppressFinalize(this);
     }
 
     private System.WeakReference m_wkConnectionPointContainer;
@@ -895,9 +924,24 @@ namespace ESRI.ArcGIS.SystemUtility
 
     public void Dispose()
     {
-      // Called through reflection; SuppressFinalize then keeps the garbage collector from repeating it.
-      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-      System.GC.SuppressFinalize(this);
+        // Unadvises every sink still advised and releases the connection point.
+        System.Threading.Monitor.Enter(this);
+        try
+        {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (IRasterStatus2_SinkHelper helper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(this);
+        }
+        System.GC.SuppressFinalize(this);
     }
 
     private System.WeakReference m_wkConnectionPointContainer;

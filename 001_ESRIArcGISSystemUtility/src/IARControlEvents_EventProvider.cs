@@ -785,12 +785,26 @@ namespace ESRI.ArcGIS.SystemUtility
 		}
 
 		/// <summary>
-		/// SuppressFinalize follows the explicit cleanup so the finalizer does not repeat it after
-		/// Dispose has run.
+		/// Unadvises every sink still advised, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IARControlEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -184,12 +184,26 @@ namespace ESRI.ArcGIS.SystemUtility{
 		private System.Collections.ArrayList m_aEventSinkHelpers;
 		private IConnectionPoint m_ConnectionPoint;
 		/// <summary>
-		/// Runs the Finalize cleanup through reflection and then suppresses finalization, so the collector does not
-		/// run it a second time.
+		/// Unadvises every sink still advised, releases the connection point and suppresses finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IGlobeDisplayEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

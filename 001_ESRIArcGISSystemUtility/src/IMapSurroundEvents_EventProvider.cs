@@ -259,8 +259,24 @@ namespace ESRI.ArcGIS.SystemUtility
 		
 		public void Dispose()
 		{
-      // Removes no handlers. Connections still advised stay in place until their remove call.
-      GC.SuppressFinalize(this);
+			// Unadvises every sink still advised and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IMapSurroundEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+			GC.SuppressFinalize(this);
 		}
 	}
 	#endregion

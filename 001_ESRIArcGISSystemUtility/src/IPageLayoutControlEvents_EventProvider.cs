@@ -907,9 +907,23 @@ namespace ESRI.ArcGIS.SystemUtility
 		/// </summary>
 		public void Dispose()
 		{
-			// This runs the finalizer's cleanup now. SuppressFinalize then stops the garbage
-			// collector from running it a second time.
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			// Unadvises every sink still advised and releases the connection point.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IPageLayoutControlEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
     }

@@ -166,12 +166,23 @@ namespace ESRI.ArcGIS.SystemUtility{
             return;
         }
         /// <summary>
-        /// SuppressFinalize follows the Finalize call through reflection so the finalizer does not run again.
+        /// Unadvises every sink still advised, releases the connection point and suppresses finalization.
         /// </summary>
         public void Dispose(){
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            System.Threading.Monitor.Enter(this);
+            try {
+                if (m_ConnectionPoint != null) {
+                    foreach (IWMSClientEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
-            return;
         }
 	#endregion
     }

@@ -594,8 +594,23 @@ namespace ESRI.ArcGIS.SystemUtility
         //Implements IDisposable
         public void Dispose()
         {
-            // Dispose touches neither the sinks nor the connection point. Subscriptions end only
-            // through the remove methods.
+            // Unadvises every sink still advised and releases the connection point.
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IWorkspaceEditEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }

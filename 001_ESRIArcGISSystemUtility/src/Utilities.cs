@@ -335,6 +335,32 @@ namespace ESRI.ArcGIS.SystemUtility
 
         private void Dispose(bool disposing)
         {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int c = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    while (index < c)
+                    {
+                        ISelectionEvents_SinkHelper pSink = (ISelectionEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                        index = index + 1;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken) System.Threading.Monitor.Exit(this);
+            }
         }
 	}
 }
@@ -490,6 +516,32 @@ namespace ESRI.ArcGIS.SystemUtility
 
         private void Dispose(bool disposing)
         {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int c = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    while (index < c)
+                    {
+                        IBasicOverposterEvents_SinkHelper pSink = (IBasicOverposterEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                        index = index + 1;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken) System.Threading.Monitor.Exit(this);
+            }
         }
 	}
 }
@@ -643,6 +695,32 @@ namespace ESRI.ArcGIS.SystemUtility
 
         private void Dispose(bool disposing)
         {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int c = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    while (index < c)
+                    {
+                        IFeatureLayerSelectionEvents_SinkHelper pSink = (IFeatureLayerSelectionEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                        index = index + 1;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken) System.Threading.Monitor.Exit(this);
+            }
         }
 	}
 }
@@ -1144,6 +1222,32 @@ namespace ESRI.ArcGIS.SystemUtility
 
         private void Dispose(bool disposing)
         {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int c = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    while (index < c)
+                    {
+                        IGraphicsContainerEvents_SinkHelper pSink = (IGraphicsContainerEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                        index = index + 1;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken) System.Threading.Monitor.Exit(this);
+            }
         }
 	}
 }
