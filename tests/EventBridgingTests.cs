@@ -87,6 +87,30 @@ namespace Tests
 			Assert.Equal(anchorCalls, anchor.Calls.Count);
 		}
 
+		[Theory]
+		[MemberData(nameof(EventInterfaces))]
+		public void DisposeUnadvisesTheHandlersStillAdded(string name)
+		{
+			Type eventInterface = typeof(IEventListenerHelper).Assembly.GetType("ESRI.ArcGIS.SystemUtility." + name);
+			var glue = eventInterface.GetCustomAttribute<ComEventInterfaceAttribute>();
+			var source = new EventSource();
+			object provider = Activator.CreateInstance(glue.EventProvider, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { source }, null);
+			MethodInfo add = eventInterface.GetMethods().First(m => m.Name.StartsWith("add_"));
+			add.Invoke(provider, new object[] { new Handler(add.GetParameters()[0].ParameterType, false).Delegate });
+			add.Invoke(provider, new object[] { new Handler(add.GetParameters()[0].ParameterType, false).Delegate });
+			Assert.Equal(2, source.AdvisedCount);
+
+			// Unadvising comes first; releasing the connection point then throws on this platform.
+			try
+			{
+				((IDisposable)provider).Dispose();
+			}
+			catch (PlatformNotSupportedException)
+			{
+			}
+			Assert.Equal(0, source.AdvisedCount);
+		}
+
 		private static void Fire(EventSource source, Type sourceInterface, Action<object> call)
 		{
 			typeof(EventBridgingTests).GetMethod(nameof(FireAs), BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(sourceInterface).Invoke(null, new object[] { source, call });
