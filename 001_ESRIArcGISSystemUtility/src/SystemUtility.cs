@@ -551,7 +551,6 @@ namespace ESRI.ArcGIS.SystemUtility {
             System.Guid tempGUID;
             // Interface ID of the version event interface, taken from the interop type that the
             // sink implements.
-            byte[] data = new byte[] { 97, 121, 67, 11, 249, 137, 212, 17, 139, 95, 0, 0, 0, 0, 0, 0 };
             tempGUID = typeof(ESRI.ArcGIS.Geodatabase.IVersionEvents).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;

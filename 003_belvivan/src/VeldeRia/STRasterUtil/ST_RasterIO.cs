@@ -173,13 +173,9 @@ namespace VeldeRia.STRasterUtil
 				connection.isPrepared = true;
 				return false;
 			}
-			double a;
-			
 			unsafe
 			{
-				int* ptr = &m_tile->maxLength;
-				a = (double)(*ptr);
-				if (maxTileSize > a)
+				if (maxTileSize > m_tile->maxLength)
 				{
 					m_tile->maxLength = maxTileSize;
 					initTileArray(maxTileSize + 8);
@@ -198,16 +194,11 @@ namespace VeldeRia.STRasterUtil
 
 		public void close()
 		{
-			bool a = true;
-
-			unsafe
+			if (connection.isPrepared)
 			{
-				if (connection.isPrepared == a)
-				{
-					connection.myReader.Close();
-					connection.Conn.Close();
-					connection.isPrepared = false;
-				}
+				connection.myReader.Close();
+				connection.Conn.Close();
+				connection.isPrepared = false;
 			}
 		}
 
@@ -243,7 +234,7 @@ namespace VeldeRia.STRasterUtil
 		/// and runs again with the new band and level. The method returns the first block's length,
 		/// or -1 when no rows match, in which case the connection is also closed.
 		/// </summary>
-		public int run(int rastercolumnID, int rasterbnadID, int level)
+		public int run(int rastercolumnID, int rasterbandID, int level)
 		{
 			string sqlstmt;
 			string sqlName;
@@ -270,7 +261,7 @@ namespace VeldeRia.STRasterUtil
 				connection.myReader.Close();
 			}
 
-			connection.myCommand.Parameters[0].Value = rasterbnadID;
+			connection.myCommand.Parameters[0].Value = rasterbandID;
 			connection.myCommand.Parameters[1].Value = level;
 
 			connection.myReader = connection.myCommand.ExecuteReader();
