@@ -37,7 +37,7 @@ namespace ESRI.ArcGIS.SystemUtility
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pTempConnectionPoint);
             // FindConnectionPoint reports failure as an exception through interop, so past this
             // point m_ConnectionPoint is set.
-            m_ConnectionPoint = (IConnectionPoint)pTempConnectionPoint;
+            m_ConnectionPoint = pTempConnectionPoint;
 
             // create our internal EventSinkHelper ArrayList. (one for each event interface)
             m_aEventSinkHelpers = new ArrayList();
@@ -349,7 +349,7 @@ namespace ESRI.ArcGIS.SystemUtility
             // cannot connect. The source must still be alive when Init runs.
             Guid riid = new Guid("D1B15B2C-0723-11D3-9F33-00C04F6BC979");
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pTempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pTempConnectionPoint;
+            m_ConnectionPoint = pTempConnectionPoint;
 
             // create our internal EventSinkHelper ArrayList. (one for each event interface)
             m_aEventSinkHelpers = new ArrayList();
@@ -631,7 +631,7 @@ namespace ESRI.ArcGIS.SystemUtility
             // connect. It requires the weakly held source to still exist.
             Guid riid = new Guid("638A967B-1727-4BC3-BD0D-22413F411382");
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pTempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pTempConnectionPoint;
+            m_ConnectionPoint = pTempConnectionPoint;
 
             // create our internal EventSinkHelper ArrayList. (one for each event interface)
             m_aEventSinkHelpers = new ArrayList();
@@ -910,7 +910,7 @@ namespace ESRI.ArcGIS.SystemUtility
             // while the weakly held source is alive.
             Guid riid = new Guid("C1BA2686-83AC-4D40-8BBB-548D3F220808");
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pTempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pTempConnectionPoint;
+            m_ConnectionPoint = pTempConnectionPoint;
 
             // create our internal EventSinkHelper ArrayList. (one for each event interface)
             m_aEventSinkHelpers = new ArrayList();

@@ -35,7 +35,7 @@ using ESRI.ArcGIS.Geodatabase;
          // container.
          System.Guid riid = new System.Guid(new byte[] { 6,180,165,207,22,91,23,72,134,229,188,99,42,121,136,200 });
          ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
-         m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+         m_ConnectionPoint = pConnectionPoint;
 
          // Created together with the connection point, so both are set or both are null whenever
          // the lock is not held.
@@ -441,7 +441,7 @@ using ESRI.ArcGIS.Geodatabase;
       // Identifier of the outgoing event interface requested from the container.
       System.Guid riid = new System.Guid(new byte[] { 14,251,58,229,212,230,210,17,159,41,0,192,79,107,201,121 });
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+      m_ConnectionPoint = pConnectionPoint;
 
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
@@ -685,7 +685,7 @@ using ESRI.ArcGIS.Geodatabase;
       // Identifier of the outgoing topology event interface requested from the container.
       System.Guid riid = new System.Guid(new byte[] { 110,162,133,171,235,44,208,65,158,230,112,48,168,218,145,116 });
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+      m_ConnectionPoint = pConnectionPoint;
 
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }

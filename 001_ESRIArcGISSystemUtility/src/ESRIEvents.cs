@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// looks up. The Guid constructor requires exactly 16 bytes.
 			System.Guid guid = new System.Guid(new byte[] { 39, 248, 73, 5, 244, 179, 200, 79, 131, 206, 251, 246, 229, 70, 79, 73 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out pConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			// Set up Internal list that stores Connection Data
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -68,7 +68,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				// drop both.
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				// The cookie is the only key Unadvise accepts, so it is kept on the sink for the
 				// matching remove.
 				pSinkHelper.m_dwCookie = iCookie;
@@ -136,7 +136,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_PositionUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -188,7 +188,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_MagneticVarianceUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -240,7 +240,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_GroundCourseUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -292,7 +292,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_DopInfoUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -342,7 +342,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_SatelliteInfoUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -392,7 +392,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_DateTimeUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -442,7 +442,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_DgpsInfoUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -492,7 +492,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IRealTimeFeedManagerEvents_SinkHelper pSinkHelper = new IRealTimeFeedManagerEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				pSinkHelper.m_ConnectionStatusUpdatedDelegate = Handler;
 				//  Add it to the list
@@ -678,7 +678,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// point.
 			System.Guid guid = new System.Guid(new byte[] { 80, 139, 53, 172, 68, 171, 210, 17, 178, 188, 0, 0, 248, 120, 34, 158 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out pConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			// Set up Internal list that stores Connection Data
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -700,7 +700,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				INetworkLoaderProgress_SinkHelper pSinkHelper = new INetworkLoaderProgress_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				// Only the PutMessage delegate is set, so Step calls reaching this sink are
 				// ignored.
@@ -756,7 +756,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				INetworkLoaderProgress_SinkHelper pSinkHelper = new INetworkLoaderProgress_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				// Only the Step delegate is set, so PutMessage calls reaching this sink are
 				// ignored.
@@ -907,7 +907,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// connection point.
 			System.Guid guid = new System.Guid(new byte[] { 248, 87, 123, 107, 101, 87, 208, 17, 146, 217, 0, 128, 95, 124, 40, 176 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out pConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			// Set up Internal list that stores Connection Data
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -929,7 +929,7 @@ namespace ESRI.ArcGIS.SystemUtility
 				IComPropertySheetEvents_SinkHelper pSinkHelper = new IComPropertySheetEvents_SinkHelper();
 				int iCookie = 0;
 				// Advise connection point between
-				m_ConnectionPoint.Advise((object)pSinkHelper, out iCookie);
+				m_ConnectionPoint.Advise(pSinkHelper, out iCookie);
 				pSinkHelper.m_dwCookie = iCookie;
 				// This is the only event of this interface, so every sink in the list carries an
 				// OnApply delegate.

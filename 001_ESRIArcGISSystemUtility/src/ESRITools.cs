@@ -52,7 +52,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// matching source point on the container by it.
 			System.Guid manInterfaceGuid = new System.Guid(0x3424B100,0x5836,0x11d4,0x8d,0x9b,0x00,0xc0,0x4f,0x5b,0x87,0xb2);
 			( (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target ).FindConnectionPoint( ref manInterfaceGuid, out tempConnectionPoint );
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			// A fresh list, because any earlier list was dropped when its last sink was removed.
 			m_aEventSinkHelpers = new System.Collections.ArrayList( );
 		}
@@ -417,7 +417,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// connection point.
 			System.Guid manInterfaceGuid = new System.Guid(0x3872F080,0xB932,0x4A24,0x94,0x1D,0x21,0xEC,0x0D,0x43,0xF0,0xB7);
 			( (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target ).FindConnectionPoint( ref manInterfaceGuid, out tempConnectionPoint );
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList( );
 		}
 
@@ -768,7 +768,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			( (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target ).FindConnectionPoint( ref manInterfaceGuid, out tempConnectionPoint );
 			// The connection point is kept until the last sink of any of the four events is
 			// removed.
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList( );
 		}
 
@@ -1151,7 +1151,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// Identifier of the outgoing event interface whose connection point is requested.
 			System.Guid manInterfaceGuid = new System.Guid(0x5901C657,0xD66F,0x4C40,0x89,0x76,0x05,0xB6,0x63,0xCB,0x38,0xE2);
 			( (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target ).FindConnectionPoint( ref manInterfaceGuid, out tempConnectionPoint );
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList( );
 		}
 

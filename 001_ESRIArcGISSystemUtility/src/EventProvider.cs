@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface: each event has an add_ and a remove_ method, and both carry the DispId
   /// of that event.
   /// </summary>
-  [TypeLibType((short) 4160), ComEventInterface(typeof(ESRI.ArcGIS.Display.ITransformEvents), typeof(ITransformEvents_EventProvider))]
+  [TypeLibType(4160), ComEventInterface(typeof(ESRI.ArcGIS.Display.ITransformEvents), typeof(ITransformEvents_EventProvider))]
   public interface ITransformEvents_Event 
   {
     [DispId(1)]
@@ -412,7 +412,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface for the start, step and stop progress events. add_ and remove_ share
   /// each event's DispId.
   /// </summary>
-  [TypeLibType((short) 4160), ComEventInterface(typeof(IRasterStatus), typeof(IRasterStatus_EventProvider))]
+  [TypeLibType(4160), ComEventInterface(typeof(IRasterStatus), typeof(IRasterStatus_EventProvider))]
   public interface IRasterStatus_Event 
   {
     [DispId(1)] //0x00000001
@@ -686,7 +686,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface for the title, message and continue events; each add_ and remove_ pair
   /// shares its event's DispId.
   /// </summary>
-  [TypeLibType((short) 4160), ComEventInterface(typeof(IRasterStatus2), typeof(IRasterStatus2_EventProvider))]
+  [TypeLibType(4160), ComEventInterface(typeof(IRasterStatus2), typeof(IRasterStatus2_EventProvider))]
   public interface IRasterStatus2_Event 
   {
     [DispId(1)] //0x00000001
@@ -955,7 +955,7 @@ namespace ESRI.ArcGIS.SystemUtility
   /// Event-source interface for start, step and stop notifications, declared as events as its
   /// provider implements them.
   /// </summary>
-  [TypeLibType((short) 4160), ComEventInterface(typeof(IRasterStatusEvent), typeof(IRasterStatusEvent_EventProvider))]
+  [TypeLibType(4160), ComEventInterface(typeof(IRasterStatusEvent), typeof(IRasterStatusEvent_EventProvider))]
   public interface IRasterStatusEvent_Event 
   {
     [DispId(1)] //0x00000001

@@ -756,9 +756,9 @@ namespace ESRI.ArcGIS.SystemUtility
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint l_ConnectionPoint = null;
-			System.Guid l_Guid = new System.Guid(new byte[]{(byte)170, (byte)21, (byte)160, (byte)117, (byte)58, (byte)97, (byte)249, (byte)66, (byte)177, (byte)197, (byte)39, (byte)195, (byte)213, (byte)15, (byte)233, (byte)94});
+			System.Guid l_Guid = new System.Guid(new byte[]{ 170, 21, 160, 117, 58, 97, 249, 66, 177, 197, 39, 195, 213, 15, 233, 94 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref l_Guid, out l_ConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)l_ConnectionPoint;
+			m_ConnectionPoint = l_ConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

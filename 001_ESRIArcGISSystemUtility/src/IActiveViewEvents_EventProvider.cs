@@ -35,7 +35,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// Looks up the source's connection point for the event interface id above, and fails
 			// if the source exposes none for it.
 			tmpConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+			m_ConnectionPoint = tmpConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

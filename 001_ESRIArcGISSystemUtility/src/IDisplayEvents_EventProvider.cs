@@ -93,7 +93,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 			typeGUID = new System.Guid(new System.Byte[]{3,176,189,230,53,77,208,17,152,190,0,128,95,124,237,33});
 			// Obtain a reference to a connectionpoint given the interface guid 
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) m_wkConnectionPointContainer.Target).FindConnectionPoint(ref typeGUID, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		private WeakReference m_wkConnectionPointContainer; // Keep a weak reference to the object implementing the interface to be able to register for events
@@ -114,7 +114,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				IDisplayEvents_SinkHelper sinkHelper = new IDisplayEvents_SinkHelper();
 				int cookie = 0;
 				// The cookie goes on the helper because only this value can disconnect it later.
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				// Assigned after Advise, so an event raised before this line reaches a helper with
 				// a null delegate and is skipped.
@@ -173,7 +173,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				if(m_ConnectionPoint == null) Init();
 				IDisplayEvents_SinkHelper sinkHelper = new IDisplayEvents_SinkHelper();
 				int cookie = 0;
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_DisplayFinishedDelegate = value;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -219,7 +219,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				if(m_ConnectionPoint == null) Init();
 				IDisplayEvents_SinkHelper sinkHelper = new IDisplayEvents_SinkHelper();
 				int cookie = 0;
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_DisplayInvalidatedDelegate = value;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -265,7 +265,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				if(m_ConnectionPoint == null) Init();
 				IDisplayEvents_SinkHelper sinkHelper = new IDisplayEvents_SinkHelper();
 				int cookie = 0;
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_DisplayScrolledDelegate = value;
 				this.m_aEventSinkHelpers.Add(sinkHelper);

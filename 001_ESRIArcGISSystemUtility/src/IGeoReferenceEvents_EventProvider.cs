@@ -118,7 +118,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			IConnectionPointContainer container = (IConnectionPointContainer)m_wkConnectionPointContainer.Target;
 			container.FindConnectionPoint(ref struuid, out pConnectionPoint);
 
-			m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -36,7 +36,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// container.
 			Guid l_EventGuid = new Guid(new Byte[]{105, 117, 26, 30, 19, 246, 241, 78, 161, 53, 57, 199, 253, 0, 113, 1});
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref l_EventGuid, out l_ConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) l_ConnectionPoint;
+			m_ConnectionPoint = l_ConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

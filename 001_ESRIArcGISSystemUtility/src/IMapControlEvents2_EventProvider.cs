@@ -48,7 +48,7 @@ namespace ESRI.ArcGIS.SystemUtility
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref TempGUID, out TempConnectionPoint);
             // This is assigned only after FindConnectionPoint returns, so a failed lookup leaves
             // m_ConnectionPoint null and the next add retries Init.
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(TempConnectionPoint));
+            this.m_ConnectionPoint = TempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -70,12 +70,12 @@ namespace ESRI.ArcGIS.SystemUtility
                 // Each handler gets its own helper and its own Advise, so the source holds one
                 // sink per handler. Advise runs before the helper is stored, so if it throws the
                 // list is unchanged.
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 // Unadvise accepts only this cookie, so it is kept on the helper for the later
                 // remove.
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnMouseDownDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -101,7 +101,7 @@ namespace ESRI.ArcGIS.SystemUtility
                         // method on the same object also matches. Only the first match is removed,
                         // so a handler added twice needs two removes.
                         if (((TempSinkHelper.m_OnMouseDownDelegate != null) 
-                                    && TempSinkHelper.m_OnMouseDownDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnMouseDownDelegate.Equals(A_1)))
                         {
                             // The loop breaks right after any RemoveAt, so the shifted indexes and
                             // the stale TempCount bound are never used again.
@@ -141,10 +141,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnMouseUpDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -162,7 +162,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnMouseUpDelegate != null) 
-                                    && TempSinkHelper.m_OnMouseUpDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnMouseUpDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -189,10 +189,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnMouseMoveDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -210,7 +210,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnMouseMoveDelegate != null) 
-                                    && TempSinkHelper.m_OnMouseMoveDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnMouseMoveDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -237,10 +237,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnDoubleClickDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -258,7 +258,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnDoubleClickDelegate != null) 
-                                    && TempSinkHelper.m_OnDoubleClickDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnDoubleClickDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -286,10 +286,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnSelectionChangedDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -307,7 +307,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnSelectionChangedDelegate != null) 
-                                    && TempSinkHelper.m_OnSelectionChangedDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnSelectionChangedDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -334,10 +334,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnViewRefreshedDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -355,7 +355,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnViewRefreshedDelegate != null) 
-                                    && TempSinkHelper.m_OnViewRefreshedDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnViewRefreshedDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -383,10 +383,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnBeforeScreenDrawDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -404,7 +404,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnBeforeScreenDrawDelegate != null) 
-                                    && TempSinkHelper.m_OnBeforeScreenDrawDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnBeforeScreenDrawDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -431,10 +431,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnAfterScreenDrawDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -452,7 +452,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnAfterScreenDrawDelegate != null) 
-                                    && TempSinkHelper.m_OnAfterScreenDrawDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnAfterScreenDrawDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -479,10 +479,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnAfterDrawDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -500,7 +500,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnAfterDrawDelegate != null) 
-                                    && TempSinkHelper.m_OnAfterDrawDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnAfterDrawDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -527,10 +527,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnExtentUpdatedDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -548,7 +548,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnExtentUpdatedDelegate != null) 
-                                    && TempSinkHelper.m_OnExtentUpdatedDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnExtentUpdatedDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -576,10 +576,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnFullExtentUpdatedDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -597,7 +597,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnFullExtentUpdatedDelegate != null) 
-                                    && TempSinkHelper.m_OnFullExtentUpdatedDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnFullExtentUpdatedDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -624,10 +624,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnOleDropDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -645,7 +645,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnOleDropDelegate != null) 
-                                    && TempSinkHelper.m_OnOleDropDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnOleDropDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -672,10 +672,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnKeyDownDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -693,7 +693,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnKeyDownDelegate != null) 
-                                    && TempSinkHelper.m_OnKeyDownDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnKeyDownDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -720,10 +720,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnKeyUpDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -741,7 +741,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnKeyUpDelegate != null) 
-                                    && TempSinkHelper.m_OnKeyUpDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnKeyUpDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
@@ -768,10 +768,10 @@ namespace ESRI.ArcGIS.SystemUtility
                     this.Init();
                 IMapControlEvents2_SinkHelper TempSinkHelper = new IMapControlEvents2_SinkHelper();
                 int TempCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(TempSinkHelper)), out TempCookie);
+                this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
                 TempSinkHelper.m_dwCookie = TempCookie;
                 TempSinkHelper.m_OnMapReplacedDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(((object)(TempSinkHelper)));
+                this.m_aEventSinkHelpers.Add(TempSinkHelper);
             }
         }
 
@@ -789,7 +789,7 @@ namespace ESRI.ArcGIS.SystemUtility
                     {
                         IMapControlEvents2_SinkHelper TempSinkHelper = ((IMapControlEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempEventSinkHelperCount]));
                         if (((TempSinkHelper.m_OnMapReplacedDelegate != null) 
-                                    && TempSinkHelper.m_OnMapReplacedDelegate.Equals(((object)(A_1)))))
+                                    && TempSinkHelper.m_OnMapReplacedDelegate.Equals(A_1)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(TempEventSinkHelperCount);
                             this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);

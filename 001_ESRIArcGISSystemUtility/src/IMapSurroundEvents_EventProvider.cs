@@ -47,7 +47,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
 			// Init runs again after the last handler is removed, because removal resets both
 			// fields to null.
-			m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -44,12 +44,12 @@ namespace ESRI.ArcGIS.SystemUtility
         private void Init()
         {
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            global::System.Guid temp = new global::System.Guid(new byte[16] {(byte)0xDB,(byte)0x77,(byte)0xBE,(byte)0x31,
-				(byte)0xD7,(byte)0xE9,(byte)0xBF,(byte)0x40,(byte)0xAD,(byte)0x39,(byte)0xEB,(byte)0x2D,
-				(byte)0xDC,(byte)0x91,(byte)0x84,(byte)0x92});
+            global::System.Guid temp = new global::System.Guid(new byte[16] {0xDB,0x77,0xBE,0x31,
+                0xD7,0xE9,0xBF,0x40,0xAD,0x39,0xEB,0x2D,
+                0xDC,0x91,0x84,0x92});
 
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref temp, out pConnectionPoint);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_OnBindToNetworkDataset(INAContextEvents2_OnBindToNetworkDatasetEventHandler A_1)

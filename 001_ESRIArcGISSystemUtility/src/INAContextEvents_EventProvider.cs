@@ -73,12 +73,12 @@ namespace ESRI.ArcGIS.SystemUtility
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // Outgoing interface ID given to FindConnectionPoint. It must match the interface
             // INAContextEvents_SinkHelper implements.
-            global::System.Guid temp = new global::System.Guid(new byte[16] {(byte)0x31,(byte)0xE7,(byte)0x4C,(byte)0x10,
-				(byte)0xA2,(byte)0x36,(byte)0x40,(byte)0x45,(byte)0xA0,(byte)0x37,(byte)0xF7,(byte)0xC6,
-				(byte)0x27,(byte)0x4A,(byte)0x4A,(byte)0xD7});
+            global::System.Guid temp = new global::System.Guid(new byte[16] {0x31,0xE7,0x4C,0x10,
+                0xA2,0x36,0x40,0x45,0xA0,0x37,0xF7,0xC6,
+                0x27,0x4A,0x4A,0xD7});
 
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref temp, out pConnectionPoint);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_OnNAContextUpdated(INAContextEvents_OnNAContextUpdatedEventHandler A_1)

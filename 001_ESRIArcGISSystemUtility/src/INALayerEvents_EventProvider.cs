@@ -83,12 +83,12 @@ namespace ESRI.ArcGIS.SystemUtility
         private void Init()
         {
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            global::System.Guid temp = new global::System.Guid(new byte[16] {(byte)0x71,(byte)0x49,(byte)0xFF,(byte)0x6F,
-				(byte)0xE8,(byte)0x40,(byte)0xF2,(byte)0x48,(byte)0x98,(byte)0x1E,(byte)0xFE,(byte)0x07,
-				(byte)0x37,(byte)0xCD,(byte)0xE9,(byte)0x60});
+            global::System.Guid temp = new global::System.Guid(new byte[16] {0x71,0x49,0xFF,0x6F,
+                0xE8,0x40,0xF2,0x48,0x98,0x1E,0xFE,0x07,
+                0x37,0xCD,0xE9,0x60});
 
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref temp, out pConnectionPoint);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_OnNAContextDetached(INALayerEvents_OnNAContextDetachedEventHandler A_1)

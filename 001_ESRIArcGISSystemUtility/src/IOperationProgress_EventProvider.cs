@@ -23,17 +23,17 @@ namespace ESRI.ArcGIS.SystemUtility{
         /// </summary>
         private void Init(){
             System.Runtime.InteropServices.ComTypes.IConnectionPoint   pConnectionPoint = null;
-            Guid                                    temp = new Guid(new byte[16]{(byte)0x6F,(byte)0x4A,(byte)0x1F,(byte)0x7E,(byte)0x57,(byte)0xA8,(byte)0x5F,(byte)0x47,(byte)0x82,(byte)0xEA,(byte)0xA0,(byte)0x89,(byte)0x12,(byte)0x2D,(byte)0xBD,(byte)0xD4});
+            Guid                                    temp = new Guid(new byte[16]{ 0x6F, 0x4A, 0x1F, 0x7E, 0x57, 0xA8, 0x5F, 0x47, 0x82, 0xEA, 0xA0, 0x89, 0x12, 0x2D, 0xBD, 0xD4 });
 
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref temp,out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public void add_Startup(IOperationProgress_StartupEventHandler A_1){
             IOperationProgress_SinkHelper  pSinkHelper;
             int                            dwCookie;
 
-            Monitor.Enter((object)(this));
+            Monitor.Enter(this);
             try{
                 if ((m_ConnectionPoint == null))
                     Init();
@@ -47,7 +47,7 @@ namespace ESRI.ArcGIS.SystemUtility{
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
             finally{
-                Monitor.Exit((object)(this));
+                Monitor.Exit(this);
             }
         }
         public void remove_Startup(IOperationProgress_StartupEventHandler A_1){
@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.SystemUtility{
             int                             nIndex;
             IOperationProgress_SinkHelper   pSinkHelper;
 
-            Monitor.Enter((object)(this));
+            Monitor.Enter(this);
             try{
                 if ((m_aEventSinkHelpers != null)){
                     nCount = m_aEventSinkHelpers.Count;
@@ -72,7 +72,7 @@ namespace ESRI.ArcGIS.SystemUtility{
                             
                             // The last handler is gone, so release and null both fields. The next
                             // add then calls Init again.
-                            Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
                             m_aEventSinkHelpers = null;
                             break;
@@ -81,7 +81,7 @@ namespace ESRI.ArcGIS.SystemUtility{
                 }
             }
             finally{
-                Monitor.Exit((object)(this));
+                Monitor.Exit(this);
             }
         }
 

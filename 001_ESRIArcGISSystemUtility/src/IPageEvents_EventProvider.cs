@@ -159,7 +159,7 @@ namespace ESRI.ArcGIS.SystemUtility
 
 			// Removing the last handler of any page event resets both fields, which brings control
 			// back here on the next add.
-			m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -36,7 +36,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// three groups in little-endian order, so the bytes must stay as written.
 			Guid guid = new Guid(new byte[]{0xc5,0x6b,0x47,0x8b,0x54,0x4e,0x05,0x41,0xa7,0x77,0x33,0xcd,0xa2,0xca,0x66,0x72});
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid,out pCP); 
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			// A fresh list is made only together with a fresh connection point, so the list and
 			// the connection point are both null or both set.
 			m_aEventSinkHelpers = new ArrayList();

@@ -120,11 +120,11 @@ namespace ESRI.ArcGIS.SystemUtility
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint oConnectionPoint = null;
-			System.Guid riid = new System.Guid(new byte[]{(byte)35,(byte)155,(byte)16,(byte)158,(byte)17,(byte)147,(byte)118,(byte)75,(byte)171,(byte)154,(byte)126,(byte)213,(byte)206,(byte)7,(byte)192,(byte)142});
+			System.Guid riid = new System.Guid(new byte[]{ 35, 155, 16, 158, 17, 147, 118, 75, 171, 154, 126, 213, 206, 7, 192, 142 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref riid,out oConnectionPoint);
 			// The point found here is kept and reused by every add until the last helper is
 			// removed.
-			this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(oConnectionPoint));
+			this.m_ConnectionPoint = oConnectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_PositionUpdated(IRealTimeFeedEvents_PositionUpdatedEventHandler A_1)

@@ -20,7 +20,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// Identifies the event interface requested from the container in Init.
 			Guid g = new Guid (new byte [] { 0x6A, 0xD1, 0x35, 0x54, 0xA0, 0x5A, 0x7F, 0x42, 0xBD, 0xAD, 0x24, 0xBD, 0x6A, 0xAB, 0xF8, 0x58 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint (ref g, out pointer);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pointer;
+			m_ConnectionPoint = pointer;
 			m_aEventSinkHelpers = new ArrayList ();
 		}
 

@@ -28,7 +28,7 @@ namespace ESRI.ArcGIS.SystemUtility
             IConnectionPoint connectionPoint = null;
             Guid guid =  new Guid(new byte[] { 14, 0xbf, 0x83, 0x18, 40, 0x69, 0xc1, 0x41, 0x8e, 0xe3, 0x9b, 0x88, 0x15, 0x1b, 0x71, 0x54 });
             ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             // The list is null before the first add and after the last remove, so it is created
             // together with the connection point.
             this.m_aEventSinkHelpers = new ArrayList();

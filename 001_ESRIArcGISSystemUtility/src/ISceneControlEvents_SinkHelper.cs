@@ -27,7 +27,7 @@ namespace ESRI.ArcGIS.SystemUtility
         {
             if (this.m_OnMouseDownDelegate != null)
             {
-                this.m_OnMouseDownDelegate((int) A_1, (int) A_2, (int) A_3, (int) A_4);
+                this.m_OnMouseDownDelegate(A_1, A_2, A_3, A_4);
             }
         }
         
@@ -35,7 +35,7 @@ namespace ESRI.ArcGIS.SystemUtility
         {
             if (this.m_OnMouseUpDelegate != null)
             {
-                this.m_OnMouseUpDelegate((int) A_1, (int) A_2, (int) A_3, (int) A_4);
+                this.m_OnMouseUpDelegate(A_1, A_2, A_3, A_4);
             }
         }
         
@@ -43,7 +43,7 @@ namespace ESRI.ArcGIS.SystemUtility
         {
             if (this.m_OnMouseMoveDelegate != null)
             {
-                this.m_OnMouseMoveDelegate((int) A_1, (int) A_2, (int) A_3, (int) A_4);
+                this.m_OnMouseMoveDelegate(A_1, A_2, A_3, A_4);
             }
         }
         
@@ -51,7 +51,7 @@ namespace ESRI.ArcGIS.SystemUtility
         {
             if (this.m_OnDoubleClickDelegate != null)
             {
-                this.m_OnDoubleClickDelegate((int) A_1, (int) A_2, (int) A_3, (int) A_4);
+                this.m_OnDoubleClickDelegate(A_1, A_2, A_3, A_4);
             }
         }
         
@@ -59,7 +59,7 @@ namespace ESRI.ArcGIS.SystemUtility
         {
             if (this.m_OnKeyDownDelegate != null)
             {
-                this.m_OnKeyDownDelegate((int) A_1, (int) A_2);
+                this.m_OnKeyDownDelegate(A_1, A_2);
             }
         }
         
@@ -67,7 +67,7 @@ namespace ESRI.ArcGIS.SystemUtility
         {
             if (this.m_OnKeyUpDelegate != null)
             {
-                this.m_OnKeyUpDelegate((int) A_1, (int) A_2);
+                this.m_OnKeyUpDelegate(A_1, A_2);
             }
         }
         

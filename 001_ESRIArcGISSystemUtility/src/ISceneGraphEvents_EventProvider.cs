@@ -28,7 +28,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// in the Guid byte-array order.
 			Guid g = new Guid (new byte [] { 0x9A, 0x66, 0x1C, 0x1D, 0xDE, 0x13, 0xD4, 0x11, 0x80, 0xDF, 0x00, 0xC0, 0x4F, 0xA0, 0xAD, 0xF8 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint (ref g, out pointer);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pointer;
+			m_ConnectionPoint = pointer;
 			// The new list goes with the new connection point, so no cookie from an earlier
 			// connection is kept.
 			m_aEventSinkHelpers = new ArrayList ();

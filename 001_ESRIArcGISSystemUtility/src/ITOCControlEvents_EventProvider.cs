@@ -49,7 +49,7 @@ namespace ESRI.ArcGIS.SystemUtility
             // accept the sink.
             System.Guid l_uuid = new System.Guid(new byte[] { 235, 92, 183, 214, 20, 238, 60, 76, 131, 217, 29, 29, 140, 120, 40, 199 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref l_uuid, out l_ConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)l_ConnectionPoint;
+            m_ConnectionPoint = l_ConnectionPoint;
 
             // Creates the sink helper array.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

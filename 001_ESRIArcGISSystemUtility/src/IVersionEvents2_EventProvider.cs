@@ -24,7 +24,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 			typeGUID = new System.Guid(new System.Byte[]{25,151,70,151,154,130,215,64,130,213,168,64,142,92,39,110});
 			// Obtain a reference to a connectionpoint given the interface guid 
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) m_wkConnectionPointContainer.Target).FindConnectionPoint(ref typeGUID, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -50,7 +50,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				int cookie = 0;
 				// The cookie is kept on the helper because Unadvise needs exactly this value to
 				// disconnect it.
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				// The delegate is set after Advise, so a notification arriving in between finds it
 				// null and is dropped.
@@ -109,7 +109,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				if(m_ConnectionPoint == null) Init();
 				IVersionEvents2_SinkHelper sinkHelper = new IVersionEvents2_SinkHelper();
 				int cookie = 0;
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_OnBeginReconcileDelegate = value;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -155,7 +155,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				if(m_ConnectionPoint == null) Init();
 				IVersionEvents2_SinkHelper sinkHelper = new IVersionEvents2_SinkHelper();
 				int cookie = 0;
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_OnPostDelegate = value;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -201,7 +201,7 @@ namespace ESRI.ArcGIS.SystemUtility // Do not change this line.
 				if(m_ConnectionPoint == null) Init();
 				IVersionEvents2_SinkHelper sinkHelper = new IVersionEvents2_SinkHelper();
 				int cookie = 0;
-				m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_OnDeleteVersionDelegate = value;
 				this.m_aEventSinkHelpers.Add(sinkHelper);

@@ -59,10 +59,10 @@ namespace ESRI.ArcGIS.SystemUtility{
         /// </summary>
         private void Init(){
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint   pConnectionPoint = null;
-            global::System.Guid                                    temp = new global::System.Guid(new byte[16]{(byte)0x78,(byte)0x88,(byte)0xE2,(byte)0x4E,(byte)0x87,(byte)0x3A,(byte)0xE5,(byte)0x40,(byte)0xB2,(byte)0x5D,(byte)0x6F,(byte)0xCC,(byte)0x4D,(byte)0x68,(byte)0x3E,(byte)0x8C});
+            global::System.Guid                                    temp = new global::System.Guid(new byte[16]{ 0x78, 0x88, 0xE2, 0x4E, 0x87, 0x3A, 0xE5, 0x40, 0xB2, 0x5D, 0x6F, 0xCC, 0x4D, 0x68, 0x3E, 0x8C });
 
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref temp,out pConnectionPoint);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_WMSRequest(IWMSClientEvents_WMSRequestEventHandler A_1){

@@ -41,7 +41,7 @@ namespace ESRI.ArcGIS.SystemUtility
             // the interop type of that interface.
             Guid interfaceId = typeof(IWorkspaceEditEvents).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref interfaceId, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // A fresh, empty list on every Init, and Init runs only while m_ConnectionPoint is
             // null.
             m_aEventSinkHelpers = new ArrayList();
@@ -57,7 +57,7 @@ namespace ESRI.ArcGIS.SystemUtility
                 // connection-point changes never interleave. Any other code that locks this
                 // provider will contend with them.
                 System.Threading.Monitor.Enter(this);
-                if(((System.Runtime.InteropServices.ComTypes.IConnectionPoint) m_ConnectionPoint) == null)
+                if(m_ConnectionPoint == null)
                     {
                         // Lazy setup on the first subscription, and again after the last sink was
                         // removed and the connection point released.
@@ -69,15 +69,15 @@ namespace ESRI.ArcGIS.SystemUtility
                 // lock and the list is unchanged.
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 // Remove passes this cookie to Unadvise, so it must stay on the sink that was
                 // advised with it.
                 sink.m_dwCookie = cookie;
                 // The sink is new and its delegate is still null, so Combine returns A_1 itself.
                 // This sink serves only this one handler.
-                sink.m_OnStartEditingDelegate = (IWorkspaceEditEvents_OnStartEditingEventHandler) Delegate.Combine((Delegate) sink.m_OnStartEditingDelegate, (Delegate) A_1);
+                sink.m_OnStartEditingDelegate = (IWorkspaceEditEvents_OnStartEditingEventHandler) Delegate.Combine(sink.m_OnStartEditingDelegate, A_1);
                 // The list keeps subscription order, and remove scans it from the front.
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -106,7 +106,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         // added twice sits in two sinks, and each remove call
                                         // takes out only the first match. Sinks advised for other
                                         // events have a null delegate here and are skipped.
-                                        if (sink.m_OnStartEditingDelegate !=null && sink.m_OnStartEditingDelegate.Equals((object) A_1))
+                                        if (sink.m_OnStartEditingDelegate !=null && sink.m_OnStartEditingDelegate.Equals(A_1))
                                             {
                                         m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -121,7 +121,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                 // connection point wrapper is released and both
                                                 // fields are reset, so the next add calls Init
                                                 // again.
-                                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                         m_aEventSinkHelpers = null;
                                                 break;
@@ -157,11 +157,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEditEvents_SinkHelper sink = new IWorkspaceEditEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((Object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // Only this sink's StopEditing delegate is set. Its other delegates stay null.
-                sink.m_OnStopEditingDelegate = (IWorkspaceEditEvents_OnStopEditingEventHandler) Delegate.Combine((Delegate) sink.m_OnStopEditingDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                sink.m_OnStopEditingDelegate = (IWorkspaceEditEvents_OnStopEditingEventHandler) Delegate.Combine(sink.m_OnStopEditingDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -195,7 +195,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((Object) m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                                 m_aEventSinkHelpers = null;
                                                 break;
@@ -227,11 +227,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEditEvents_SinkHelper sink = new IWorkspaceEditEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((Object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the StartEditOperation handler.
-                sink.m_OnStartEditOperationDelegate = (IWorkspaceEditEvents_OnStartEditOperationEventHandler) Delegate.Combine((Delegate) sink.m_OnStartEditOperationDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                sink.m_OnStartEditOperationDelegate = (IWorkspaceEditEvents_OnStartEditOperationEventHandler) Delegate.Combine(sink.m_OnStartEditOperationDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -254,7 +254,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEditEvents_SinkHelper sink = (IWorkspaceEditEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // First matching sink only; sinks for the other six events
                                         // are not affected.
-                                        if (sink.m_OnStartEditOperationDelegate != null && sink.m_OnStartEditOperationDelegate.Equals((Object) A_1))
+                                        if (sink.m_OnStartEditOperationDelegate != null && sink.m_OnStartEditOperationDelegate.Equals(A_1))
                                             {
                                                 m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -264,7 +264,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((Object) m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                                 m_aEventSinkHelpers = null;
                                                 break;
@@ -296,11 +296,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEditEvents_SinkHelper sink = new IWorkspaceEditEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((Object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the AbortEditOperation handler.
-                sink.m_OnAbortEditOperationDelegate = (IWorkspaceEditEvents_OnAbortEditOperationEventHandler) Delegate.Combine((Delegate) sink.m_OnAbortEditOperationDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                sink.m_OnAbortEditOperationDelegate = (IWorkspaceEditEvents_OnAbortEditOperationEventHandler) Delegate.Combine(sink.m_OnAbortEditOperationDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -323,7 +323,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEditEvents_SinkHelper sink = (IWorkspaceEditEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // Matches by delegate equality against the
                                         // AbortEditOperation field only.
-                                        if (sink.m_OnAbortEditOperationDelegate != null && sink.m_OnAbortEditOperationDelegate.Equals((Object) A_1))
+                                        if (sink.m_OnAbortEditOperationDelegate != null && sink.m_OnAbortEditOperationDelegate.Equals(A_1))
                                             {
                                                 m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -331,7 +331,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((Object) m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                                 m_aEventSinkHelpers = null;
                                                 break;
@@ -363,11 +363,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEditEvents_SinkHelper sink = new IWorkspaceEditEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((Object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the StopEditOperation handler.
-                sink.m_OnStopEditOperationDelegate = (IWorkspaceEditEvents_OnStopEditOperationEventHandler) Delegate.Combine((Delegate) sink.m_OnStopEditOperationDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                sink.m_OnStopEditOperationDelegate = (IWorkspaceEditEvents_OnStopEditOperationEventHandler) Delegate.Combine(sink.m_OnStopEditOperationDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -390,7 +390,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEditEvents_SinkHelper sink = (IWorkspaceEditEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // Matches by delegate equality against the
                                         // StopEditOperation field only.
-                                        if (sink.m_OnStopEditOperationDelegate != null && sink.m_OnStopEditOperationDelegate.Equals((Object) A_1))
+                                        if (sink.m_OnStopEditOperationDelegate != null && sink.m_OnStopEditOperationDelegate.Equals(A_1))
                                             {
                                                 m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -398,7 +398,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((Object) m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                                 m_aEventSinkHelpers = null;
                                                 break;
@@ -430,11 +430,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEditEvents_SinkHelper sink = new IWorkspaceEditEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((Object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the UndoEditOperation handler.
-                sink.m_OnUndoEditOperationDelegate = (IWorkspaceEditEvents_OnUndoEditOperationEventHandler) Delegate.Combine((Delegate) sink.m_OnUndoEditOperationDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                sink.m_OnUndoEditOperationDelegate = (IWorkspaceEditEvents_OnUndoEditOperationEventHandler) Delegate.Combine(sink.m_OnUndoEditOperationDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -457,7 +457,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEditEvents_SinkHelper sink = (IWorkspaceEditEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // Matches by delegate equality against the
                                         // UndoEditOperation field only.
-                                        if (sink.m_OnUndoEditOperationDelegate != null && sink.m_OnUndoEditOperationDelegate.Equals((Object) A_1))
+                                        if (sink.m_OnUndoEditOperationDelegate != null && sink.m_OnUndoEditOperationDelegate.Equals(A_1))
                                             {
                                                 m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -465,7 +465,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((Object) m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                                 m_aEventSinkHelpers = null;
                                                 break;
@@ -497,11 +497,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEditEvents_SinkHelper sink = new IWorkspaceEditEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((Object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the RedoEditOperation handler.
-                sink.m_OnRedoEditOperationDelegate = (IWorkspaceEditEvents_OnRedoEditOperationEventHandler) Delegate.Combine((Delegate) sink.m_OnRedoEditOperationDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEditEvents_SinkHelper) sink);
+                sink.m_OnRedoEditOperationDelegate = (IWorkspaceEditEvents_OnRedoEditOperationEventHandler) Delegate.Combine(sink.m_OnRedoEditOperationDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -524,7 +524,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEditEvents_SinkHelper sink = (IWorkspaceEditEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // Matches by delegate equality against the
                                         // RedoEditOperation field only.
-                                        if (sink.m_OnRedoEditOperationDelegate != null && sink.m_OnRedoEditOperationDelegate.Equals((Object) A_1))
+                                        if (sink.m_OnRedoEditOperationDelegate != null && sink.m_OnRedoEditOperationDelegate.Equals(A_1))
                                             {
                                                 m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -532,7 +532,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((Object) m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                                 m_aEventSinkHelpers = null;
                                                 break;

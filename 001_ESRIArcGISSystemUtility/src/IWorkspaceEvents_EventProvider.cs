@@ -31,7 +31,7 @@ namespace ESRI.ArcGIS.SystemUtility
             // exactly 16 bytes.
             Guid interfaceId = new Guid((new byte[] {196, 193, 16, 218, 163, 9, 212, 17, 159, 170, 0, 192, 79, 107, 223, 12}));
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref interfaceId, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
             return;
         }
@@ -44,7 +44,7 @@ namespace ESRI.ArcGIS.SystemUtility
                 System.Threading.Monitor.Enter(this);
                 // Null both before first use and after the last removal released the connection
                 // point.
-                if(((System.Runtime.InteropServices.ComTypes.IConnectionPoint) m_ConnectionPoint) == null)
+                if(m_ConnectionPoint == null)
                     {
                         Init();
                     }
@@ -52,12 +52,12 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEvents_SinkHelper sink = new IWorkspaceEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 // Stored so remove can Unadvise this exact sink.
                 sink.m_dwCookie = cookie;
                 // The delegate was null, so Combine yields A_1 alone. One handler per sink.
-                sink.m_OnCreateDatasetDelegate = (IWorkspaceEvents_OnCreateDatasetEventHandler) Delegate.Combine((Delegate) sink.m_OnCreateDatasetDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEvents_SinkHelper) sink);
+                sink.m_OnCreateDatasetDelegate = (IWorkspaceEvents_OnCreateDatasetEventHandler) Delegate.Combine(sink.m_OnCreateDatasetDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -80,7 +80,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEvents_SinkHelper sink = (IWorkspaceEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // First sink whose CreateDataset delegate equals A_1.
                                         // Sinks for rename or delete have it null and are skipped.
-                                        if (sink.m_OnCreateDatasetDelegate !=null && sink.m_OnCreateDatasetDelegate.Equals((object) A_1))
+                                        if (sink.m_OnCreateDatasetDelegate !=null && sink.m_OnCreateDatasetDelegate.Equals(A_1))
                                             {
                                         m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -92,7 +92,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     }
                                                 // Released and both fields nulled together, so the
                                                 // next add re-runs Init.
-                                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                         m_aEventSinkHelpers = null;
                                                 break;
@@ -116,7 +116,7 @@ namespace ESRI.ArcGIS.SystemUtility
             try
             {
                 System.Threading.Monitor.Enter(this);
-                if(((System.Runtime.InteropServices.ComTypes.IConnectionPoint) m_ConnectionPoint) == null)
+                if(m_ConnectionPoint == null)
                     {
                         Init();
                     }
@@ -124,11 +124,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEvents_SinkHelper sink = new IWorkspaceEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the RenameDataset handler.
-                sink.m_OnRenameDatasetDelegate = (IWorkspaceEvents_OnRenameDatasetEventHandler) Delegate.Combine((Delegate) sink.m_OnRenameDatasetDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEvents_SinkHelper) sink);
+                sink.m_OnRenameDatasetDelegate = (IWorkspaceEvents_OnRenameDatasetEventHandler) Delegate.Combine(sink.m_OnRenameDatasetDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -151,7 +151,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEvents_SinkHelper sink = (IWorkspaceEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // Matches on the RenameDataset delegate only. A handler
                                         // added twice needs two removes.
-                                        if (sink.m_OnRenameDatasetDelegate !=null && sink.m_OnRenameDatasetDelegate.Equals((object) A_1))
+                                        if (sink.m_OnRenameDatasetDelegate !=null && sink.m_OnRenameDatasetDelegate.Equals(A_1))
                                             {
                                         m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -159,7 +159,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                         m_aEventSinkHelpers = null;
                                                 break;
@@ -183,7 +183,7 @@ namespace ESRI.ArcGIS.SystemUtility
             try
             {
                 System.Threading.Monitor.Enter(this);
-                if(((System.Runtime.InteropServices.ComTypes.IConnectionPoint) m_ConnectionPoint) == null)
+                if(m_ConnectionPoint == null)
                     {
                         Init();
                     }
@@ -191,11 +191,11 @@ namespace ESRI.ArcGIS.SystemUtility
                 IWorkspaceEvents_SinkHelper sink = new IWorkspaceEvents_SinkHelper();
                 int cookie = 0;
                 //Advise the connectionpoint
-                m_ConnectionPoint.Advise((object) sink, out cookie);
+                m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
                 // The new sink carries only the DeleteDataset handler.
-                sink.m_OnDeleteDatasetDelegate = (IWorkspaceEvents_OnDeleteDatasetEventHandler) Delegate.Combine((Delegate) sink.m_OnDeleteDatasetDelegate, (Delegate) A_1);
-                m_aEventSinkHelpers.Add((IWorkspaceEvents_SinkHelper) sink);
+                sink.m_OnDeleteDatasetDelegate = (IWorkspaceEvents_OnDeleteDatasetEventHandler) Delegate.Combine(sink.m_OnDeleteDatasetDelegate, A_1);
+                m_aEventSinkHelpers.Add(sink);
             }
             finally
             {
@@ -218,7 +218,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         IWorkspaceEvents_SinkHelper sink = (IWorkspaceEvents_SinkHelper) m_aEventSinkHelpers[index];
                                         // Matches on the DeleteDataset delegate only, first match
                                         // first.
-                                        if (sink.m_OnDeleteDatasetDelegate !=null && sink.m_OnDeleteDatasetDelegate.Equals((object) A_1))
+                                        if (sink.m_OnDeleteDatasetDelegate !=null && sink.m_OnDeleteDatasetDelegate.Equals(A_1))
                                             {
                                         m_aEventSinkHelpers.RemoveAt(index);
                                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -226,7 +226,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                                     {
                                                         break;
                                                     }
-                                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                                 m_ConnectionPoint = null;
                                         m_aEventSinkHelpers = null;
                                                 break;
@@ -280,7 +280,7 @@ namespace ESRI.ArcGIS.SystemUtility
                                         m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                     }
                             }
-                        Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
                         m_ConnectionPoint = null;
                         m_aEventSinkHelpers = null;
                     }

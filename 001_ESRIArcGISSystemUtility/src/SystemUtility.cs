@@ -31,7 +31,7 @@ namespace ESRI.ArcGIS.SystemUtility {
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
             // The list is created together with the connection point, so both are null or both are
             // set whenever the lock is not held.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>
@@ -297,7 +297,7 @@ namespace ESRI.ArcGIS.SystemUtility {
             byte[] data = new byte[] { 27, 145, 232, 241, 197, 107, 211, 17, 160, 33, 0, 192, 79, 107, 223, 14 };
             tempGUID = new System.Guid(data);
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>
@@ -553,7 +553,7 @@ namespace ESRI.ArcGIS.SystemUtility {
             // sink implements.
             tempGUID = typeof(ESRI.ArcGIS.Geodatabase.IVersionEvents).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>

@@ -63,7 +63,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// by.
 			System.Guid tempGuid = new System.Guid(new byte[]{49,97,198,184,143,33,139,65,169,96,204,11,100,148,135,232});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPoint = tempConnectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_ActiveViewReplaced(ITOCBuddyEvents_ActiveViewReplacedEventHandler A_1)

@@ -25,7 +25,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iidEvent, out pConnectionPoint);
 			// The connection point is kept for the provider's lifetime, or until the last handler
 			// is removed.
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList ();
 		}
 
@@ -55,7 +55,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					// Unadvise needs this cookie to detach exactly this sink.
 					pSink.m_dwCookie = intCookie;
-					pSink.m_VisibilityChangedDelegate = (ILayerEvents_VisibilityChangedEventHandler)value;
+					pSink.m_VisibilityChangedDelegate = value;
 					// If Advise throws, the sink is never added to the list. The connection point
 					// found by Init stays in place for the next add.
 					m_aEventSinkHelpers.Add(pSink);
@@ -232,7 +232,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// point.
 			System.Guid iidEvent = new System.Guid (new byte[]{17, 19, 225, 7, 21, 214, 209, 17, 162, 27, 8, 0, 9, 182, 242, 43});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iidEvent, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList ();
 		}
 
@@ -257,7 +257,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					// two sinks and two callbacks per event.
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_SelectionChangedDelegate = (ISelectionEvents_SelectionChangedEventHandler)value;
+					pSink.m_SelectionChangedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -418,7 +418,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// looks up.
 			System.Guid iidEvent = new System.Guid (new byte[]{97, 24, 84, 196, 79, 90, 210, 17, 162, 192, 8, 0, 9, 182, 242, 43});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iidEvent, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList ();
 		}
 
@@ -442,7 +442,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					// handler's answer into it.
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_LabelDelegate = (IBasicOverposterEvents_LabelEventHandler)value;
+					pSink.m_LabelDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -596,7 +596,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// FindConnectionPoint looks up.
 			System.Guid iidEvent = new System.Guid (new byte[]{190, 23, 118, 185, 82, 90, 211, 17, 159, 108, 0, 192, 79, 107, 200, 134});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iidEvent, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList ();
 		}
 
@@ -619,7 +619,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					intCookie = 0;
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_FeatureLayerSelectionChangedDelegate = (IFeatureLayerSelectionEvents_FeatureLayerSelectionChangedEventHandler)value;
+					pSink.m_FeatureLayerSelectionChangedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -832,7 +832,7 @@ namespace ESRI.ArcGIS.SystemUtility
 			// Graphics events use this IID to find their single shared connection point.
 			System.Guid iidEvent = new System.Guid (new byte[]{124, 112, 148, 134, 226, 212, 119, 79, 160, 47, 211, 99, 151, 168, 83, 77});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iidEvent, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList ();
 		}
 
@@ -857,7 +857,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					intCookie = 0;
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_ElementAddedDelegate = (IGraphicsContainerEvents_ElementAddedEventHandler)value;
+					pSink.m_ElementAddedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -936,7 +936,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					// events.
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_ElementsAddedDelegate = (IGraphicsContainerEvents_ElementsAddedEventHandler)value;
+					pSink.m_ElementsAddedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -1006,7 +1006,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					intCookie = 0;
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_ElementDeletedDelegate = (IGraphicsContainerEvents_ElementDeletedEventHandler)value;
+					pSink.m_ElementDeletedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -1076,7 +1076,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					intCookie = 0;
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_AllElementsDeletedDelegate = (IGraphicsContainerEvents_AllElementsDeletedEventHandler)value;
+					pSink.m_AllElementsDeletedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
@@ -1145,7 +1145,7 @@ namespace ESRI.ArcGIS.SystemUtility
 					intCookie = 0;
 					m_ConnectionPoint.Advise(pSink, out intCookie);
 					pSink.m_dwCookie = intCookie;
-					pSink.m_ElementUpdatedDelegate = (IGraphicsContainerEvents_ElementUpdatedEventHandler)value;
+					pSink.m_ElementUpdatedDelegate = value;
 					m_aEventSinkHelpers.Add(pSink);
 				}
 				finally
