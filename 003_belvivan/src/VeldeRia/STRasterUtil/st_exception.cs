@@ -42,11 +42,11 @@ namespace VeldeRia.STRasterUtil
 		public static void ThrowSdeException(int sdeError)
 		{
 			ESRIRasterException ex;
-			// Only -226, the value of _SE_RASTERCOLUMN_NOEXIST, gets a specific message. Every
-			// other code becomes "Unknown error" and loses the number.
-			if (sdeError == -226) 
+			// Only _SE_RASTERCOLUMN_NOEXIST gets a specific message. Every other code becomes
+			// "Unknown error" and loses the number.
+			if (sdeError == _SE_RASTERCOLUMN_NOEXIST) 
 			{
-				ex = new ESRIRasterException("ST_Raster type is not installed :" + -226);
+				ex = new ESRIRasterException("ST_Raster type is not installed :" + _SE_RASTERCOLUMN_NOEXIST);
 			}
 			else 
 			{
