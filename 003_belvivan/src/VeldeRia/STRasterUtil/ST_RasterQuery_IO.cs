@@ -56,10 +56,7 @@ public class ST_RasterQuery_IO : IDisposable
                     STRaster_Data.rasterInit(data, raster);
                 
                 } else {
-                    byte *p = (byte *) raster;
-                    for (int i = 0; i < sizeof(ST_RASTER_TYPE); i++) {
-                        p[i] = 0;
-                    }
+                    *raster = default;
                 }
                 
             } else {
